@@ -33,9 +33,7 @@ namespace WinTaskGen_Advenced_v5
                 // one quote still loses it.
                 if (operand[0].Substring(0, 1) == "\"") operand[0] = operand[0].Substring(1, operand[0].Length - 1);
                 if (operand[0].Substring(operand[0].Length - 1, 1) == "\"") operand[0] = operand[0].Substring(0, operand[0].Length - 1);
-                // The constant index is looked up for "0", not for the stripped literal. The
-                // stripped text in operand[0] is not used afterwards.
-                constantIndex = GetConstantIndex("0", ref constant);
+                constantIndex = GetConstantIndex(operand[0], ref constant);
                 Cmd.Symbol[1] = "C";
                 // The "000" format pads indices to three digits, which is the width every symbol
                 // slot uses.
@@ -419,7 +417,7 @@ namespace WinTaskGen_Advenced_v5
                 // init values and data checks in 32, and macro operands in 18.
                 s2 = ProcTask.Variable[idx].Name.Trim() + new string(' ', 8 - ProcTask.Variable[idx].Name.Trim().Length);
                 s1 += s2 + " ";
-                s1 += ProcTask.Variable[idx].Type.ToString() + " ";
+                s1 += ProcTask.Variable[idx].Type.ToString().Substring(0, 1) + " ";
                 s1 += ProcTask.Variable[idx].Length.ToString("00") + " ";
                 s1 += ProcTask.Variable[idx].Decimal.ToString("0") + "  ";
                 s2 = ProcTask.Variable[idx].InitValue.Trim() + new string(' ', 32 - ProcTask.Variable[idx].InitValue.Trim().Length);
@@ -432,7 +430,7 @@ namespace WinTaskGen_Advenced_v5
                 s1 = (idx + 1).ToString("00") + " ";
                 s2 = ProcTask.Form[idx].Name.Trim() + new string(' ', 8 - ProcTask.Form[idx].Name.Trim().Length);
                 s1 += s2 + " ";
-                s1 += ProcTask.Form[idx].Type.ToString() + " ";
+                s1 += ProcTask.Form[idx].Type.ToString().Substring(0, 1) + " ";
                 s1 += ProcTask.Form[idx].MaxRecords.ToString("00000");
                 procText += s1 + "\r\n";
             }
@@ -446,7 +444,7 @@ namespace WinTaskGen_Advenced_v5
                     s1 = ProcTask.Form[idx].Fields[idx2].Name.Trim(); 
                     s1 += new string(' ', (8 - s1.Length));
                     s2 = s1 + " ";
-                    s2 += ProcTask.Form[idx].Fields[idx2].InputMode.ToString() + " ";
+                    s2 += ProcTask.Form[idx].Fields[idx2].InputMode.ToString().Substring(0, 1) + " ";
                     s2 += ProcTask.Form[idx].Fields[idx2].Min.ToString("00") + " ";
                     s2 += ProcTask.Form[idx].Fields[idx2].Max.ToString("00") + " ";
                     s4 = ProcTask.Form[idx].Fields[idx2].Prompt.Trim();
@@ -469,7 +467,7 @@ namespace WinTaskGen_Advenced_v5
                 s2 = ProcTask.Procedure[idx].Name.Trim() + new string(' ', 8 - ProcTask.Procedure[idx].Name.Trim().Length);
                 s1 += s2 + " ";
                 s1 += ProcTask.Procedure[idx].UDF.ToString("0") + " ";
-                s1 += ProcTask.Procedure[idx].Type.ToString() + " ";
+                s1 += ProcTask.Procedure[idx].Type.ToString().Substring(0, 1) + " ";
                 s2 = ProcTask.Procedure[idx].Prompting.Trim() + new string(' ', 16 - ProcTask.Procedure[idx].Prompting.Trim().Length);
                 s1 += s2;
                 procText += s1 + "\r\n";

@@ -302,7 +302,7 @@ namespace WinTaskGen_Advenced_v5
                 temp += ProcTask.Variable[i_count].Name.Trim();                                         // Variable name
                 temp += (new string(' ', 8 - ProcTask.Variable[i_count].Name.Trim().Length)) + " ";
 
-                temp = temp + ProcTask.Variable[i_count].Type + " ";
+                temp = temp + ProcTask.Variable[i_count].Type.ToString().Substring(0, 1) + " ";
                 temp = temp + ProcTask.Variable[i_count].Length.ToString("00") + " ";
                 temp = temp + ProcTask.Variable[i_count].Decimal.ToString("0") + "  ";
                 // The initial value is padded to 32 characters. A value longer than 32 characters
@@ -319,7 +319,7 @@ namespace WinTaskGen_Advenced_v5
                 temp = (i_count + 1).ToString("00") + " ";          //Form number
                 temp += ProcTask.Form[i_count].Name.Trim();         //Form name
                 temp += (new string(' ', 8 - ProcTask.Form[i_count].Name.Trim().Length)) + " ";
-                temp = temp + ProcTask.Form[i_count].Type + " ";    //Form type
+                temp = temp + ProcTask.Form[i_count].Type.ToString().Substring(0, 1) + " ";    //Form type
                 // The maximum record count is written as five digits, for example 00250.
                 temp = temp + ProcTask.Form[i_count].MaxRecords.ToString("00000");
                 txtTSK.Add(temp);
@@ -334,7 +334,7 @@ namespace WinTaskGen_Advenced_v5
                 {
                     string ts1 = "", ts2 = "";
                     ts1 = ProcTask.Form[i_count].Fields[idx].Name.Trim(); ts1 += new string(' ', 8 - ProcTask.Form[i_count].Fields[idx].Name.Trim().Length); ts1 += " "; //FieldName
-                    ts1 = ts1 + ProcTask.Form[i_count].Fields[idx].InputMode + " ";
+                    ts1 = ts1 + ProcTask.Form[i_count].Fields[idx].InputMode.ToString().Substring(0, 1) + " ";
                     ts1 = ts1 + ProcTask.Form[i_count].Fields[idx].Min.ToString("00") + " ";
                     ts1 = ts1 + ProcTask.Form[i_count].Fields[idx].Max.ToString("00") + " ";
                     ts2 = ProcTask.Form[i_count].Fields[idx].Prompt.Trim();
@@ -379,7 +379,7 @@ namespace WinTaskGen_Advenced_v5
                 temp += ProcTask.Procedure[i_count].Name.Trim();            //Procedure name
                 temp += (new string(' ', 8 - ProcTask.Procedure[i_count].Name.Trim().Length)) + " ";
                 temp = temp + ProcTask.Procedure[i_count].UDF.ToString("0") + " ";      //UDF
-                temp = temp + ProcTask.Procedure[i_count].Type + " ";
+                temp = temp + ProcTask.Procedure[i_count].Type.ToString().Substring(0, 1) + " ";
                 temp += ProcTask.Procedure[i_count].Prompting.Trim();
                 // Prompts longer than 16 characters throw here. Unlike field prompts, they are not
                 // cut short.
@@ -649,7 +649,7 @@ namespace WinTaskGen_Advenced_v5
                 {
                     Temp = ProcTask.Form[fc].Fields[iSe].Name.Trim();
                     Temp = Temp + new string(' ', 8 - Temp.Length) + " ";
-                    Temp = Temp + ProcTask.Form[fc].Fields[iSe].InputMode + " ";
+                    Temp = Temp + ProcTask.Form[fc].Fields[iSe].InputMode.ToString().Substring(0, 1) + " ";
                     Temp = Temp + ProcTask.Form[fc].Fields[iSe].Min.ToString("00") + " ";
                     Temp = Temp + ProcTask.Form[fc].Fields[iSe].Max.ToString("00") + " ";
                     TempBuffer = ProcTask.Form[fc].Fields[iSe].Prompt.Trim();
@@ -686,7 +686,7 @@ namespace WinTaskGen_Advenced_v5
                 {
                     temp1 += new string(' ', 32 - temp1.Length);
                 }
-                Temp = ProcTask.Variable[i1].Type + " " + ProcTask.Variable[i1].Length.ToString("00") + " " + ProcTask.Variable[i1].Decimal.ToString("0") + "  " + temp1;
+                Temp = ProcTask.Variable[i1].Type.ToString().Substring(0, 1) + " " + ProcTask.Variable[i1].Length.ToString("00") + " " + ProcTask.Variable[i1].Decimal.ToString("0") + "  " + temp1;
                 txtTSL.Add(Temp);
             }
         }
@@ -725,12 +725,12 @@ namespace WinTaskGen_Advenced_v5
                 Pcd.Add("###PCDFILE");
                 // The number after the type is the procedure's position plus 2. For example, the
                 // first procedure is written as "2.".
-                Pcd.Add(TslCommand.Count.ToString("00000") + " " + pName + " " + ProcTask.Procedure[fc].UDF.ToString("0") + " " + ProcTask.Procedure[fc].Type + " " + (fc + 2).ToString() + "." + pPrompt);
+                Pcd.Add(TslCommand.Count.ToString("00000") + " " + pName + " " + ProcTask.Procedure[fc].UDF.ToString("0") + " " + ProcTask.Procedure[fc].Type.ToString().Substring(0, 1) + " " + (fc + 2).ToString() + "." + pPrompt);
 
                 // The header is written for every type, but command lines are written only for
                 // type P. For other types, the count in the header may not match the lines that
                 // follow.
-                if (ProcTask.Procedure[fc].Type == _ProcedureType.P)
+                if (ProcTask.Procedure[fc].Type == _ProcedureType.Procedure2)
                 {
                     for (int Dc = 0; Dc < TslCommand.Count; Dc++)
                     {

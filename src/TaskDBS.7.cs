@@ -182,7 +182,7 @@ namespace WinTaskGen_Advenced_v5
 				st.Initilize();
 				st.Cmd = ProcTask.Procedure[ProcNo].Info[i].Command.ToString();
 				st.idx = i + 1;
-				st.CmdType = ProcTask.Procedure[ProcNo].Type.ToString();
+				st.CmdType = ProcTask.Procedure[ProcNo].Type.ToString().Substring(0, 1);
 				st.Operand[0] = ProcTask.Procedure[ProcNo].Info[i].Parameter;
 				TSL.Add(st);
 

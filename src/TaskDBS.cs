@@ -317,9 +317,10 @@ namespace WinTaskGen_Advenced_v5
                             byte[] bt = (byte[])this.dbReader["TaskInfo"];
                             string str2 = "";
                             str2 = this.ByteArrayToStr(bt);
-                            // Only text whose length is a multiple of 70 is parsed. Anything else
+                            // ChangeFreeTask stores 70 characters plus CRLF per field, so only
+                            // text whose length is a multiple of 72 is parsed. Anything else
                             // leaves Info empty, but the task itself is still added.
-                            if ((str2 != "") && ((str2.Length % 70) == 0))
+                            if ((str2 != "") && ((str2.Length % 72) == 0))
                             {
                                 // Splitting on both '\r' and '\n' yields an empty entry between
                                 // each pair. The blank check below drops those entries.
@@ -349,9 +350,8 @@ namespace WinTaskGen_Advenced_v5
                                                 info2.InputMode = 2;
                                                 break;
 
-                                            // Any other letter, including "A", comes back as mode
-                                            // 0. A mode of 3..5 saved by ChangeFreeTask therefore
-                                            // does not survive this read.
+                                            // "A" (modes 3..5) is told apart below, once Min and
+                                            // the check/edit text are read.
                                             default:
                                                 info2.InputMode = 0;
                                                 break;
@@ -360,8 +360,12 @@ namespace WinTaskGen_Advenced_v5
                                         info2.Max = int.Parse(strArray[i].Substring(14, 2));
                                         info2.Prompt = strArray[i].Substring(0x11, 0x10).Trim();
                                         info2.DataCheckEditing = strArray[i].Substring(0x22, 0x20).Trim();
+                                        // As FreeTaskFromFile: "A" is Long Time (3) when Min is 16,
+                                        // else Short Time (4); Format Time (5) holds '\u0018'.
+                                        if (str3 == "A") info2.InputMode = (byte)(info2.DataCheckEditing.IndexOf('\u0018') >= 0 ? 5 : (info2.Min == 0x10 ? 3 : 4));
                                         str3 = strArray[i].Substring(0x43, 1);
                                         info2.Store = str3 == "Y";
+                                        if (strArray[i].Substring(0x45, 1) == "Y") item.Looping = item.Info.Count;
                                         item.Info.Add(info2);
                                     }
                                 }
@@ -375,6 +379,17 @@ namespace WinTaskGen_Advenced_v5
             }
             dbs.CloseDB();
             dbs = null;
+        }
+
+        /// <summary>
+        /// Fills FreeTask from the FREETASK row with this SerNo, decoded as QueryFreeTasks does.
+        /// </summary>
+        public void FreeTaskFromDatabase(string dbFile, int SerNo, ref _FreeTask FreeTask)
+        {
+            List<_FreeTask> FreeTasks = new List<_FreeTask>();
+            this.QueryFreeTasks(dbFile, ref FreeTasks);
+            FreeTask = FreeTasks.Find(delegate (_FreeTask task) { return task.SerNo == SerNo; });
+            if (FreeTask.Info == null) FreeTask.Initialize();
         }
 
         /// <summary>

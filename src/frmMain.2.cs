@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Diagnostics;
 using System.Threading;
 using System.IO;
-using DAO_NS;
 namespace WinTaskGen_Advenced_v5
 {
     public partial class frmMain : Form

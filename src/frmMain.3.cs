@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using TaskGenNet;
-using WinTaskGen_Advenced_v5.GetConfigValues;
 using System.Threading;
 using WinTaskGen_Advenced_v5.Properties;
 using System.Text;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using TaskGenNet;
-using TaskGenNet.Controller;
+using static TaskGenNet.Controller;
 
 using WinTaskGen_Advenced_v5;
 

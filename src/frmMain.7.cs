@@ -5,7 +5,6 @@ using System.Text;
 using System.IO;
 using System.Diagnostics;
 using TaskGenNet;
-using DAO;
 
 namespace WinTaskGen_Advenced_v5
 {

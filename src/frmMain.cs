@@ -10,10 +10,8 @@ namespace WinTaskGen_Advenced_v5
     using System.Threading;
     using System.IO.Ports;
     using TaskGenNet;
-    using Language;
-    using TaskDBS;
-    using Barcode;
-    using DBOperation;
+    using static Language;
+    using static TaskDBS;
 
     public partial class frmMain : Form
     {
@@ -131,6 +129,13 @@ namespace WinTaskGen_Advenced_v5
         /// instead of allocating a new one per search.
         /// </summary>
         private Predicate<_LangInfo> predicate = new Predicate<_LangInfo>(findList);
+        private static List<Language._LangInfo> lang = new List<Language._LangInfo>();
+        private static string matchStr;
+
+        delegate void InvokeImage(byte[] rawdata);
+        delegate void InvokePDXDataArrived(string PDX, bool Header);
+        delegate void InvokeDataRecvCompleted(bool Result);
+        delegate void InvokeProceTaskProgress(int Max, int Value, bool End, bool Result, string Msg);
 
         /// <summary>
         /// Designer-managed container for non-control components; the standard WinForms Dispose
