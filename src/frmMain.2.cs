@@ -115,7 +115,7 @@ namespace WinTaskGen_Advenced_v5
 
         private void pcxLogo_DoubleClick(object sender, EventArgs e)
         {
-
+            ChangeImage = true;
         }
 
         private void pcxLogo_MouseDown(object sender, MouseEventArgs e)

@@ -625,9 +625,7 @@ namespace WinTaskGen_Advenced_v5
 			{
 				return "The specified field name can not be blank !!";
 			}
-			// This count check also applies when modifying, so a template that already has 16
-			// fields fails here even for an edit.
-			if (this.lvwFreeTask.Items.Count >= 16)
+			if (Append && this.lvwFreeTask.Items.Count >= 16)
 			{
 				return "Fields cannot exceed 16 !!";
 			}

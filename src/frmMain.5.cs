@@ -608,7 +608,7 @@ namespace WinTaskGen_Advenced_v5
             m_Barcode = m_ProcTask.Barcode.Barcode;
             chkProc_ENA8_Enable.Checked = m_Barcode.EAN.EAN8_Enable;
             chkProc_ENA8_SCD.Checked = m_Barcode.EAN.EAN8_CKD;
-            chkProc_ENA13_Enable.Checked = m_Barcode.EAN.EAN13_CKD;
+            chkProc_ENA13_Enable.Checked = m_Barcode.EAN.EAN13_Enable;
             chkProc_ENA13_SCD.Checked = m_Barcode.EAN.EAN13_CKD;
             // The add-on combo index is a bit sum: AddOn2 = 1 and AddOn5 = 2. Both give 3, none
             // gives 0.
@@ -646,7 +646,7 @@ namespace WinTaskGen_Advenced_v5
             chkProc_C39_STSP.Checked = m_Barcode.CODE39.SendStartStopChar;
             chkProc_C39_SCD.Checked = m_Barcode.CODE39.CDV;
             chkProc_C39_CDV.Checked = m_Barcode.CODE39.CKD;
-            chkProc_C39_Full.Checked = m_Barcode.CODE39.FullCode39_Enable;
+            chkProc_C39_Full.Checked = !m_Barcode.CODE39.FullCode39_Enable;
             chkProc_C39_ITPRA.Checked = m_Barcode.CODE39.ITPR_TransmitAChar;
             chkProc_C39_ITPRC.Checked = m_Barcode.CODE39.ITPRConversion;
             chkProc_C39_Concate.Checked = m_Barcode.CODE39.ConcatenationEnable;
@@ -673,7 +673,7 @@ namespace WinTaskGen_Advenced_v5
             chkProc_C93_STSPC.Checked = m_Barcode.CODE93.SendStartStopChar;
             chkProc_C93_SCD.Checked = m_Barcode.CODE93.CDV;
             chkProc_C93_CDV.Checked = m_Barcode.CODE93.CKD;
-            chkProc_C93_Full.Checked = m_Barcode.CODE93.FullCode93_Enable;
+            chkProc_C93_Full.Checked = !m_Barcode.CODE93.FullCode93_Enable;
             chkProc_C128_Enable.Checked = m_Barcode.CODE128.Code128_Enable;
             chkProc_C128_SCD.Checked = m_Barcode.CODE128.CKD;
             chkProc_C128_FNC2.Checked = m_Barcode.CODE128.FNC2_Enable;

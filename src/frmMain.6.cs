@@ -257,7 +257,7 @@ namespace WinTaskGen_Advenced_v5
             }
 
             // Check the number of other programs. No more than 8
-            if (m_ProcTask.Procedure.Count >= 8)
+            if (Append && m_ProcTask.Procedure.Count >= 8)
             {
                 return ("Procedure tasks can not exceed 8 !!");
             }

@@ -741,6 +741,7 @@ namespace WinTaskGen_Advenced_v5
             string[] DirList;
 
             DirList = System.IO.Directory.GetFiles(m_lang);
+            Array.Sort(DirList, StringComparer.OrdinalIgnoreCase);
             cbxLanguage.Items.Clear();
             foreach (string list in DirList)
             {
