@@ -3212,7 +3212,6 @@ namespace WinTaskGen_Advenced_v5
             this.panUpload.Controls.Add(this.panUpload_Format);
             this.panUpload.Controls.Add(this.lvwUpload);
             this.panUpload.Controls.Add(this.btnUploadData);
-            this.panUpload.Controls.Add(this.btnStopRecv);
             this.panUpload.Controls.Add(this.btnDeleteData);
             this.panUpload.Controls.Add(this.btnClearList);
             this.panUpload.Controls.Add(this.btnUploadData_Save);
@@ -3961,10 +3960,10 @@ namespace WinTaskGen_Advenced_v5
             // 
             // btnStopRecv
             // 
-            this.btnStopRecv.Location = new System.Drawing.Point(8, 488);
+            this.btnStopRecv.Location = new System.Drawing.Point(157, 643);
             this.btnStopRecv.Name = "btnStopRecv";
             this.btnStopRecv.Size = new System.Drawing.Size(130, 30);
-            this.btnStopRecv.TabIndex = 5;
+            this.btnStopRecv.TabIndex = 7;
             this.btnStopRecv.Text = "Stop";
             this.btnStopRecv.Visible = false;
             this.btnStopRecv.UseVisualStyleBackColor = true;
@@ -3975,7 +3974,7 @@ namespace WinTaskGen_Advenced_v5
             this.btnDeleteData.Location = new System.Drawing.Point(146, 488);
             this.btnDeleteData.Name = "btnDeleteData";
             this.btnDeleteData.Size = new System.Drawing.Size(130, 30);
-            this.btnDeleteData.TabIndex = 6;
+            this.btnDeleteData.TabIndex = 5;
             this.btnDeleteData.Text = "Delete data";
             this.btnDeleteData.UseVisualStyleBackColor = true;
             this.btnDeleteData.Click += new System.EventHandler(this.btnDeleteData_Click);
@@ -3985,7 +3984,7 @@ namespace WinTaskGen_Advenced_v5
             this.btnClearList.Location = new System.Drawing.Point(284, 488);
             this.btnClearList.Name = "btnClearList";
             this.btnClearList.Size = new System.Drawing.Size(130, 30);
-            this.btnClearList.TabIndex = 7;
+            this.btnClearList.TabIndex = 6;
             this.btnClearList.Text = "Clear list";
             this.btnClearList.UseVisualStyleBackColor = true;
             this.btnClearList.Click += new System.EventHandler(this.btnClearList_Click);
@@ -3995,7 +3994,7 @@ namespace WinTaskGen_Advenced_v5
             this.btnUploadData_Save.Location = new System.Drawing.Point(422, 488);
             this.btnUploadData_Save.Name = "btnUploadData_Save";
             this.btnUploadData_Save.Size = new System.Drawing.Size(130, 30);
-            this.btnUploadData_Save.TabIndex = 8;
+            this.btnUploadData_Save.TabIndex = 7;
             this.btnUploadData_Save.Text = "Save to file";
             this.btnUploadData_Save.UseVisualStyleBackColor = true;
             this.btnUploadData_Save.Click += new System.EventHandler(this.btnUploadData_Save_Click);
@@ -6680,6 +6679,7 @@ namespace WinTaskGen_Advenced_v5
             this.Controls.Add(this.panMsg);
             this.Controls.Add(this.tbcMain);
             this.Controls.Add(this.sspMain);
+            this.Controls.Add(this.btnStopRecv);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmMain";

@@ -320,7 +320,7 @@ namespace TaskGenNet
                 List<string> records = new List<string>(m_Records[form]);
                 for (int i = 0; i < records.Count && !m_Stop; i++)
                 {
-                    Thread.Sleep(20);
+                    Thread.Sleep(200);
                     PDXEvent?.Invoke(records[i].Replace(',', '\x03'), false);
                 }
                 PDXCompleted?.Invoke(true);
