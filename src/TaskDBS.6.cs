@@ -75,8 +75,7 @@ namespace WinTaskGen_Advenced_v5
             BitBuffer[1] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.SendStartStopChar);
             BitBuffer[2] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.CDV);
             BitBuffer[3] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.CKD);
-            // The flag is inverted here. The bit is 1 when full Code 39 is disabled.
-            BitBuffer[4] = Convert.ToByte(!xBarcodeInfo.Barcode.CODE39.FullCode39_Enable);
+            BitBuffer[4] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.FullCode39_Enable);
             BitBuffer[5] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.ITPR_TransmitAChar);
             BitBuffer[6] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.ITPRConversion);
             BitBuffer[7] = Convert.ToByte(xBarcodeInfo.Barcode.CODE39.ConcatenationEnable);
@@ -119,8 +118,7 @@ namespace WinTaskGen_Advenced_v5
             BitBuffer[1] = Convert.ToByte(xBarcodeInfo.Barcode.CODE93.SendStartStopChar);
             BitBuffer[2] = Convert.ToByte(xBarcodeInfo.Barcode.CODE93.CDV);
             BitBuffer[3] = Convert.ToByte(xBarcodeInfo.Barcode.CODE93.CKD);
-            // The flag is inverted, as for Code 39. The bit is 1 when full Code 93 is disabled.
-            BitBuffer[4] = Convert.ToByte(!xBarcodeInfo.Barcode.CODE93.FullCode93_Enable);
+            BitBuffer[4] = Convert.ToByte(xBarcodeInfo.Barcode.CODE93.FullCode93_Enable);
             BitBuffer[5] = 0x01;
             BitBuffer[6] = 0;
             BitBuffer[7] = 0;

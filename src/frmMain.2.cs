@@ -335,7 +335,9 @@ namespace WinTaskGen_Advenced_v5
 
         private void SelectedIndex(ListView lvw, ref int index)
         {
-            if (index >= 0)
+            // Under Mono, removing a selected row raises SelectedIndexChanged while index still
+            // names a row past the end.
+            if (index >= 0 && index < lvw.Items.Count)
             {
                 lvw.Items[index].BackColor = Color.White;
                 lvw.Items[index].ForeColor = Color.Black;

@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WinTaskGen_Advenced_v5;
+using Xunit;
+
+namespace WinTaskGen.Tests
+{
+    /// <summary>
+    /// The Free Task and Procedure tabs, through the main window.
+    /// </summary>
+    public class TaskTests
+    {
+        private static void NewFreeTask(Window w, string name)
+        {
+            w.C<TabControl>("tbcMain").SelectedIndex = 1;
+            w.C<TextBox>("txtFreeTask_ProjectName").Text = name;
+            w.C<Button>("btnFree_New").PerformClick();
+            w.Pump(100);
+        }
+
+        private static void AppendField(Window w, string name, int mode = 2)
+        {
+            w.C<ComboBox>("cbxFree_InputMode").SelectedIndex = mode;
+            if (mode < 3) w.C<TextBox>("txtFree_FieldName").Text = name;
+            w.C<Button>("btnFree_TaskAppend").PerformClick();
+        }
+
+        private static void Select(ListView list, int index)
+        {
+            foreach (ListViewItem item in list.Items) item.Selected = false;
+            list.Items[index].Selected = true;
+        }
+
+        private static string[] Column(ListView list, int column)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+        }
+
+        private static TaskDBS._FreeTask StoredFreeTask(Window w)
+        {
+            TaskDBS._FreeTask task = new TaskDBS._FreeTask();
+            new TaskDBS().FreeTaskFromDatabase(w.Db, int.Parse(w.C<ListView>("lvwFree").SelectedItems[0].SubItems[3].Text), ref task);
+            return task;
+        }
+
+        private static TaskDBS._ProcTask StoredProcTask(Window w)
+        {
+            TaskDBS._ProcTask task = new TaskDBS._ProcTask();
+            new TaskDBS().LoadProcTaskInfo(w.Db, int.Parse(w.C<ListView>("lvwProc").SelectedItems[0].SubItems[3].Text), ref task);
+            return task;
+        }
+
+        [Fact]
+        public void FreeTasksAreCreatedRenamedAndDeleted()
+        {
+            using (Window w = new Window())
+            {
+                NewFreeTask(w, "STOCK");
+                NewFreeTask(w, "PRICE");
+                NewFreeTask(w, "COUNT");
+                ListView list = w.C<ListView>("lvwFree");
+                Assert.Equal(new[] { "STOCK", "PRICE", "COUNT" }, Column(list, 1));
+                w.C<TextBox>("txtFreeTask_ProjectName").Text = "STOCK";
+                w.Answer("Yes", "OK");
+                w.C<Button>("btnFree_Modify").PerformClick();
+                Assert.Equal(new[] { "Are you sure to change free task name ?", "Specified free task name [STOCK] can't be repeated !!" }, w.Messages);
+                w.C<TextBox>("txtFreeTask_ProjectName").Text = "PRICES";
+                w.Answer("Yes");
+                w.C<Button>("btnFree_Modify").PerformClick();
+                Assert.Equal(new[] { "STOCK", "PRICE", "PRICES" }, Column(list, 1));
+                Select(list, 0);
+                list.Items[1].Selected = true;
+                w.Answer("Yes");
+                w.C<Button>("btnFree_Delete").PerformClick();
+                Assert.Equal(new[] { "PRICES" }, Column(list, 1));
+                List<TaskDBS._FreeTask> stored = new List<TaskDBS._FreeTask>();
+                new TaskDBS().QueryFreeTasks(w.Db, ref stored);
+                Assert.Equal(new[] { "PRICES" }, stored.Select(t => t.Name));
+            }
+        }
+
+        [Fact]
+        public void FreeTaskFieldsAreEditedAndStored()
+        {
+            using (Window w = new Window())
+            {
+                NewFreeTask(w, "STOCK");
+                ListView fields = w.C<ListView>("lvwFreeTask");
+                AppendField(w, "CODE");
+                AppendField(w, "QTY", 0);
+                AppendField(w, "", 3);
+                AppendField(w, "", 5);
+                Assert.Equal("Time stamp has already existed !!", w.Messages.Single());
+                Assert.Equal(new[] { "CODE", "QTY", "TIMELONG" }, Column(fields, 1));
+                fields.Items[0].Selected = true;
+                w.C<TextBox>("txtFree_InputPrompt").Text = "Scan item";
+                w.C<Button>("btnFree_TaskModify").PerformClick();
+                fields.Items[1].Selected = true;
+                w.C<Button>("btnFree_UP").PerformClick();
+                fields.Items[0].Checked = true;
+                Assert.Equal(new[] { "QTY", "CODE", "TIMELONG" }, Column(fields, 1));
+
+                TaskDBS._FreeTask stored = StoredFreeTask(w);
+                Assert.Equal(new[] { "QTY", "CODE", "TIMELONG" }, stored.Info.Select(f => f.Name));
+                Assert.Equal(new byte[] { 0, 2, 3 }, stored.Info.Select(f => f.InputMode));
+                Assert.Equal("Scan item", stored.Info[1].Prompt);
+                Assert.Equal(0, stored.Looping);
+
+                fields.Items[2].Selected = true;
+                w.Answer("Yes");
+                w.C<Button>("btnFree_TaskDelete").PerformClick();
+                AppendField(w, "", 5);
+                stored = StoredFreeTask(w);
+                Assert.Equal("MM/DD/YY\u0018(Space)\u0018hh:mm:ss", stored.Info[2].DataCheckEditing);
+                Assert.Equal(5, stored.Info[2].InputMode);
+            }
+        }
+
+        [Fact]
+        public void FreeTaskCheckRefusesBadFieldsWithItsMessages()
+        {
+            using (Window w = new Window())
+            {
+                NewFreeTask(w, "STOCK");
+                AppendField(w, "");
+                AppendField(w, "TIME");
+                AppendField(w, "CODE");
+                AppendField(w, "CODE");
+                Assert.Equal(new[] { "The specified field name can not be blank !!", "System variable name can not be named !!",
+                                     "The specified field name can't be repeated !!" }, w.Messages);
+            }
+        }
+
+        [Fact]
+        public void AFieldOfASixteenFieldTaskCanBeModifiedButNoneAppended()
+        {
+            using (Window w = new Window())
+            {
+                NewFreeTask(w, "STOCK");
+                for (int i = 1; i <= 16; i++)
+                {
+                    w.C<NumericUpDown>("nudFree_Max").Value = 10;
+                    AppendField(w, "F" + i);
+                }
+                AppendField(w, "F17");
+                ListView fields = w.C<ListView>("lvwFreeTask");
+                fields.Items[3].Selected = true;
+                w.C<TextBox>("txtFree_FieldName").Text = "G4";
+                w.C<Button>("btnFree_TaskModify").PerformClick();
+                Assert.Equal(new[] { "Fields cannot exceed 16 !!" }, w.Messages);
+                Assert.Equal("G4", StoredFreeTask(w).Info[3].Name);
+            }
+        }
+
+        private static void NewProcTask(Window w, string name)
+        {
+            w.C<TabControl>("tbcMain").SelectedIndex = 2;
+            w.C<TextBox>("txtProc_ProjName").Text = name;
+            w.C<Button>("btnProc_Append").PerformClick();
+            w.Pump(100);
+        }
+
+        private static void AppendProcedure(Window w, string name, string prompt = "GO")
+        {
+            w.C<TextBox>("txtProc_ProcName").Text = name;
+            w.C<TextBox>("txtProc_SelectPrompting").Text = prompt;
+            w.C<Button>("btnProc_ProcAppand").PerformClick();
+        }
+
+        [Fact]
+        public void ProceduresAreEditedAndStoredWithTheirChecks()
+        {
+            using (Window w = new Window())
+            {
+                NewProcTask(w, "INVENT");
+                AppendProcedure(w, "MAIN");
+                w.C<ComboBox>("cbxProcType").SelectedIndex = 1;
+                w.C<ComboBox>("cbxProcUDF").SelectedIndex = 2;
+                AppendProcedure(w, "COUNT", "Count it");
+                AppendProcedure(w, "MAIN");
+                AppendProcedure(w, "DATE");
+                AppendProcedure(w, "");
+                Assert.Equal(new[] { "Name repeated declaration with procedure !!", "System variable name can not be named !!",
+                                     "Procedure name can't be blank !!" }, w.Messages);
+                ListView list = w.C<ListView>("lvwProcedure");
+                list.Items[1].Selected = true;
+                w.C<Button>("btnProc_ProcUp").PerformClick();
+                Assert.Equal(new[] { "COUNT", "MAIN" }, Column(list, 1));
+                list.Items[1].Selected = true;
+                w.C<TextBox>("txtProc_ProcName").Text = "START";
+                w.Answer("Yes");
+                w.C<Button>("btnProc_ProcModify").PerformClick();
+
+                TaskDBS._ProcTask stored = StoredProcTask(w);
+                Assert.Equal(new[] { "COUNT", "START" }, stored.Procedure.Select(p => p.Name.Trim()));
+                Assert.Equal(TaskDBS._ProcedureType.Function, stored.Procedure[0].Type);
+                Assert.Equal(2, stored.Procedure[0].UDF);
+                Assert.Equal("Count it", stored.Procedure[0].Prompting.Trim());
+
+                list.Items[0].Selected = true;
+                w.Answer("Yes");
+                w.C<Button>("btnProc_ProcDelete").PerformClick();
+                Assert.Equal(new[] { "START" }, StoredProcTask(w).Procedure.Select(p => p.Name.Trim()));
+            }
+        }
+
+        [Fact]
+        public void AProcedureOfAnEightProcedureTaskCanBeModifiedButNoneAppended()
+        {
+            using (Window w = new Window())
+            {
+                NewProcTask(w, "INVENT");
+                for (int i = 1; i <= 8; i++) AppendProcedure(w, "P" + i);
+                AppendProcedure(w, "P9");
+                w.C<ListView>("lvwProcedure").Items[2].Selected = true;
+                w.C<TextBox>("txtProc_ProcName").Text = "Q3";
+                w.Answer("Yes");
+                w.C<Button>("btnProc_ProcModify").PerformClick();
+                Assert.Equal(new[] { "Procedure tasks can not exceed 8 !!", "Are you sure to modify this Procedure ?" }, w.Messages);
+                Assert.Equal("Q3", StoredProcTask(w).Procedure[2].Name.Trim());
+            }
+        }
+
+        [Fact]
+        public void TaskBarcodeSettingsAreSavedShownAgainAndRestored()
+        {
+            using (Window w = new Window())
+            {
+                NewProcTask(w, "INVENT");
+                NewProcTask(w, "OTHER");
+                ListView tasks = w.C<ListView>("lvwProc");
+                Select(tasks, 0);
+                w.Pump(100);
+                w.C<CheckBox>("chkProc_ENA13_SCD").Checked = false;
+                w.C<CheckBox>("chkProc_C39_Full").Checked = true;
+                w.C<CheckBox>("chkProc_C93_Full").Checked = true;
+                w.C<ComboBox>("cbxProc_Coda_STSP").SelectedIndex = 2;
+                w.C<TabControl>("tbcTask").SelectedIndex = 1;
+                w.C<TabControl>("tbcBarcode").SelectedIndex = 9;
+                w.C<TextBox>("txtProc_Preambe").Text = "[";
+                w.C<Button>("btnProc_UpdatePrePostamble").PerformClick();
+                TaskDBS._ProcTask stored = StoredProcTask(w);
+                Assert.False(stored.Barcode.Barcode.EAN.EAN13_CKD);
+                Assert.False(stored.Barcode.Barcode.CODE39.FullCode39_Enable);
+                Assert.Equal(8, stored.Barcode.Barcode.CODABAR.STSP);
+                Assert.Equal("[", stored.Barcode.Preamble);
+
+                Select(tasks, 1);
+                w.Pump(100);
+                Select(tasks, 0);
+                w.Pump(100);
+                Assert.True(w.C<CheckBox>("chkProc_ENA13_Enable").Checked);
+                Assert.False(w.C<CheckBox>("chkProc_ENA13_SCD").Checked);
+                Assert.True(w.C<CheckBox>("chkProc_C39_Full").Checked);
+                Assert.True(w.C<CheckBox>("chkProc_C93_Full").Checked);
+                Assert.Equal("[", w.C<TextBox>("txtProc_Preambe").Text);
+
+                w.C<TabControl>("tbcTask").SelectedIndex = 1;
+                w.Answer("Yes");
+                w.C<Button>("btnProcRestore").PerformClick();
+                Assert.True(w.C<CheckBox>("chkProc_ENA13_SCD").Checked);
+                Assert.True(StoredProcTask(w).Barcode.Barcode.EAN.EAN13_CKD);
+            }
+        }
+    }
+}
