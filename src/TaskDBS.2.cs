@@ -215,13 +215,13 @@ namespace WinTaskGen_Advenced_v5
             // index found below is cast directly to the enum. For example "T" at index 2 maps to
             // (_FormType)2.
             string[] strFormType = new string[] { "D", "F", "T", "V" };
-            if (StrTmp.Length < 13)
+            if (StrTmp.Length < 19)
             {
-                StrTmp = StrTmp + new string(' ', (13 - StrTmp.Length));
+                StrTmp = StrTmp + new string(' ', (19 - StrTmp.Length));
             }
-            else if (StrTmp.Length > 13)
+            else if (StrTmp.Length > 19)
             {
-                StrTmp = StrTmp.Substring(0, 13);
+                StrTmp = StrTmp.Substring(0, 19);
             }
             strField[0] = StrTmp.Substring(0, 2);	//seq
             strField[1] = StrTmp.Substring(3, 8);	//Name
@@ -234,6 +234,8 @@ namespace WinTaskGen_Advenced_v5
                 _Form DF = new _Form();
                 DF.Initialize();
                 DF.Name = strField[1].Trim();
+                // MaxRecords(14,5), as UpdateProceTask and ProcTaskToTskFile write it.
+                if (IsNumeric(StrTmp.Substring(14, 5))) DF.MaxRecords = int.Parse(StrTmp.Substring(14, 5));
                 DF.Type = _FormType.Data;
                 for (int i = 0; i < strFormType.Length; i++)
                 {
@@ -250,23 +252,22 @@ namespace WinTaskGen_Advenced_v5
         }
 
         /// <summary>
-        /// Rebuilds the last form in ProcTask.Form as a copy with Looping set to its current field
-        /// count and MaxRecords set to 0. The copy then replaces the original at the end of the
-        /// list. It needs at least one form; with an empty list the index -1 throws.
+        /// Rebuilds form idx of ProcTask.Form as a copy with Looping set to its current field
+        /// count. The copy then replaces the original at the same position.
         /// </summary>
-        private void ChangeFormLooping(ref _ProcTask ProcTask)
+        private void ChangeFormLooping(ref _ProcTask ProcTask, int idx)
         {
             _Form frmTmp = new _Form();
             frmTmp.Initialize();
 
-            frmTmp.Name = ProcTask.Form[ProcTask.Form.Count - 1].Name;
-            frmTmp.MaxRecords = 0;
-            frmTmp.Type = ProcTask.Form[ProcTask.Form.Count - 1].Type;
+            frmTmp.Name = ProcTask.Form[idx].Name;
+            frmTmp.MaxRecords = ProcTask.Form[idx].MaxRecords;
+            frmTmp.Type = ProcTask.Form[idx].Type;
             // Looping records how many fields came before the field marked with the loop flag.
-            frmTmp.Looping = ProcTask.Form[ProcTask.Form.Count - 1].Fields.Count;	//save
-            for (int i = 0; i < ProcTask.Form[ProcTask.Form.Count - 1].Fields.Count; i++)
+            frmTmp.Looping = ProcTask.Form[idx].Fields.Count;	//save
+            for (int i = 0; i < ProcTask.Form[idx].Fields.Count; i++)
             {
-                _Field FldTmp = ProcTask.Form[ProcTask.Form.Count - 1].Fields[i];
+                _Field FldTmp = ProcTask.Form[idx].Fields[i];
                 // Only the listed field members are copied. Any other member of _Field starts at
                 // its default in the copy.
                 _Field Fld = new _Field();
@@ -280,16 +281,16 @@ namespace WinTaskGen_Advenced_v5
 
                 frmTmp.Fields.Add(Fld);
             }
-            if (ProcTask.Form[ProcTask.Form.Count - 1].Table.Count > 0)
+            if (ProcTask.Form[idx].Table.Count > 0)
             {
-                for (int i = 0; i < ProcTask.Form[ProcTask.Form.Count - 1].Table.Count; i++)
+                for (int i = 0; i < ProcTask.Form[idx].Table.Count; i++)
                 {
                     // Table entries are added as they are, not rebuilt.
-                    frmTmp.Table.Add(ProcTask.Form[ProcTask.Form.Count - 1].Table[i]);
+                    frmTmp.Table.Add(ProcTask.Form[idx].Table[i]);
                 }
             }
-            ProcTask.Form.RemoveAt(ProcTask.Form.Count - 1);
-            ProcTask.Form.Add(frmTmp);
+            ProcTask.Form.RemoveAt(idx);
+            ProcTask.Form.Insert(idx, frmTmp);
         }
 
         /// <summary>
@@ -353,12 +354,11 @@ namespace WinTaskGen_Advenced_v5
 
                     // Only an exact uppercase "Y" sets Store.
                     F.Store = strField[6] == "Y" ? true : false;
-                    // When the loop flag is "Y", ChangeFormLooping replaces the last form before
-                    // the field is added. Form[i] is then the new copy only when the matched form
-                    // is the last one. Looping counts the fields present before this one.
+                    // When the loop flag is "Y", ChangeFormLooping replaces form i before the
+                    // field is added. Looping counts the fields present before this one.
                     if (strField[7] == "Y")
                     {
-                        ChangeFormLooping(ref ProcTask);
+                        ChangeFormLooping(ref ProcTask, i);
                     }
                     ProcTask.Form[i].Fields.Add(F);
                     break;
