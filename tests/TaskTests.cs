@@ -265,5 +265,56 @@ namespace WinTaskGen.Tests
                 Assert.True(StoredProcTask(w).Barcode.Barcode.EAN.EAN13_CKD);
             }
         }
+
+        [Fact]
+        public void ProcedureCommandsAndDataFormsAreEditedInTheirDialogs()
+        {
+            using (Window w = new Window())
+            {
+                NewProcTask(w, "INVENT");
+                AppendProcedure(w, "INPUT");
+                w.C<ComboBox>("cbxProcType").SelectedIndex = 1;
+                AppendProcedure(w, "FORMS");
+                ListView procs = w.C<ListView>("lvwProcedure");
+
+                procs.Items[1].Selected = true;
+                w.OnDialog = dialog =>
+                {
+                    dialog.GetType().GetField("m_DevFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, w.Db);
+                    Window.C<TextBox>(dialog, "txtFormName").Text = "STOCK";
+                    Window.C<Button>(dialog, "btnFormAppend").PerformClick();
+                    Window.C<TextBox>(dialog, "txtFieldName").Text = "CODE";
+                    Window.C<ComboBox>(dialog, "cbxInputMode").SelectedIndex = 2;
+                    Window.C<NumericUpDown>(dialog, "nudMax").Value = 20;
+                    Window.C<CheckBox>(dialog, "chkLooping").Checked = true;
+                    Window.C<Button>(dialog, "btnFieldAppend").PerformClick();
+                    Window.C<Button>(dialog, "btnOK").PerformClick();
+                };
+                w.C<Button>("btnProc_TaskEdit").PerformClick();
+                Assert.Null(w.OnDialog);
+
+                procs.Items[0].Selected = true;
+                w.OnDialog = dialog =>
+                {
+                    dialog.GetType().GetField("m_DevFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, w.Db);
+                    Window.C<ComboBox>(dialog, "cbxCommand").Text = "IPF";
+                    Window.C<Button>(dialog, "btnAppend").PerformClick();
+                    Window.C<ComboBox>(dialog, "cbxCommand").Text = "LOP";
+                    Window.C<Button>(dialog, "btnAppend").PerformClick();
+                    Window.C<Button>(dialog, "btnOK").PerformClick();
+                };
+                w.C<Button>("btnProc_TaskEdit").PerformClick();
+                Assert.Null(w.OnDialog);
+
+                TaskDBS._ProcTask stored = StoredProcTask(w);
+                Assert.Equal("STOCK", stored.Form.Single().Name);
+                Assert.Equal(TaskDBS._InputMode.Both, stored.Form[0].Fields.Single().InputMode);
+                Assert.Equal(0, stored.Form[0].Looping);
+                Assert.Equal(new[] { "IPF CODE", "LOP " }, stored.Procedure[0].Info.Select(c => c.Command + " " + c.Parameter.Trim()));
+                List<string> errors = new List<string>();
+                new TaskDBS().AnalysisProcedureTask(stored, ref errors);
+                Assert.Empty(errors);
+            }
+        }
     }
 }

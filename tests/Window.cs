@@ -23,6 +23,11 @@ namespace WinTaskGen.Tests
         private readonly Queue<string> m_Answers = new Queue<string>();
         private readonly System.Windows.Forms.Timer m_Dialogs = new System.Windows.Forms.Timer();
 
+        /// <summary>
+        /// Runs once on the next dialog that is not a message box, inside its modal loop.
+        /// </summary>
+        public Action<System.Windows.Forms.Form> OnDialog;
+
         public static string TerminalState { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "terminal.ini"); } }
 
         public Window(string db = null, string lang = null, bool freshTerminal = true)
@@ -50,7 +55,12 @@ namespace WinTaskGen.Tests
 
         public T C<T>(string name)
         {
-            return (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return C<T>(Form, name);
+        }
+
+        public static T C<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         public void Set(string name, object value)
@@ -96,7 +106,14 @@ namespace WinTaskGen.Tests
         {
             foreach (System.Windows.Forms.Form open in Application.OpenForms)
             {
-                if (open == Form || !open.Visible || !open.GetType().Name.Contains("MessageBox")) continue;
+                if (open == Form || !open.Visible) continue;
+                if (!open.GetType().Name.Contains("MessageBox"))
+                {
+                    Action<System.Windows.Forms.Form> edit = OnDialog;
+                    OnDialog = null;
+                    if (edit != null) edit(open);
+                    return;
+                }
                 FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(text == null ? open.Text : (string)text.GetValue(open));
                 string want = m_Answers.Count > 0 ? m_Answers.Dequeue() : "OK";
