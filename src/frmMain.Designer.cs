@@ -1382,7 +1382,6 @@ namespace WinTaskGen_Advenced_v5
             this.cohBarcode_Index,
             this.cohBarcode_Item});
             this.lvwBarcode.FullRowSelect = true;
-            this.lvwBarcode.HideSelection = false;
             this.lvwBarcode.GridLines = true;
             this.lvwBarcode.View = System.Windows.Forms.View.Details;
             this.lvwBarcode.UseCompatibleStateImageBehavior = false;
@@ -1428,6 +1427,7 @@ namespace WinTaskGen_Advenced_v5
             listViewItem8,
             listViewItem9,
             listViewItem10});
+            this.lvwBarcode.HideSelection = false;
             this.lvwBarcode.SelectedIndexChanged += new System.EventHandler(this.lvwBarcode_SelectedIndexChanged);
             // 
             // cohBarcode_Index
@@ -3931,10 +3931,10 @@ namespace WinTaskGen_Advenced_v5
             this.cohUpload_Index,
             this.cohUpload_Data});
             this.lvwUpload.FullRowSelect = true;
-            this.lvwUpload.HideSelection = false;
             this.lvwUpload.GridLines = true;
             this.lvwUpload.View = System.Windows.Forms.View.Details;
             this.lvwUpload.UseCompatibleStateImageBehavior = false;
+            this.lvwUpload.HideSelection = false;
             // 
             // cohUpload_Index
             // 
@@ -4029,7 +4029,6 @@ namespace WinTaskGen_Advenced_v5
             this.cohFree_AccessTime,
             this.cohFree_SerNo});
             this.lvwFree.FullRowSelect = true;
-            this.lvwFree.HideSelection = false;
             this.lvwFree.GridLines = true;
             this.lvwFree.View = System.Windows.Forms.View.Details;
             this.lvwFree.UseCompatibleStateImageBehavior = false;
@@ -4210,7 +4209,6 @@ namespace WinTaskGen_Advenced_v5
             this.cohFreeTask_InputModeNum,
             this.cohFreeTask_Format});
             this.lvwFreeTask.FullRowSelect = true;
-            this.lvwFreeTask.HideSelection = false;
             this.lvwFreeTask.GridLines = true;
             this.lvwFreeTask.View = System.Windows.Forms.View.Details;
             this.lvwFreeTask.UseCompatibleStateImageBehavior = false;
@@ -4628,7 +4626,6 @@ namespace WinTaskGen_Advenced_v5
             this.cohProj_AccessTime,
             this.cohProj_SerNo});
             this.lvwProc.FullRowSelect = true;
-            this.lvwProc.HideSelection = false;
             this.lvwProc.GridLines = true;
             this.lvwProc.View = System.Windows.Forms.View.Details;
             this.lvwProc.UseCompatibleStateImageBehavior = false;
@@ -4907,7 +4904,6 @@ namespace WinTaskGen_Advenced_v5
             this.cohProc_UDF,
             this.cohProc_Prompt});
             this.lvwProcedure.FullRowSelect = true;
-            this.lvwProcedure.HideSelection = false;
             this.lvwProcedure.GridLines = true;
             this.lvwProcedure.View = System.Windows.Forms.View.Details;
             this.lvwProcedure.UseCompatibleStateImageBehavior = false;
