@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -314,6 +315,96 @@ namespace WinTaskGen.Tests
                 List<string> errors = new List<string>();
                 new TaskDBS().AnalysisProcedureTask(stored, ref errors);
                 Assert.Empty(errors);
+            }
+        }
+
+        private static void Drop(ListView list, string file)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { file, file + ".txt" });
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All) });
+        }
+
+        [Fact]
+        public void FreeTaskFilesDroppedOnTheListAreImported()
+        {
+            using (Window w = new Window())
+            {
+                w.C<TabControl>("tbcMain").SelectedIndex = 1;
+                Drop(w.C<ListView>("lvwFree"), TestFiles.Data("COUNT.tsf"));
+                Assert.Equal(new[] { "COUNT" }, Column(w.C<ListView>("lvwFree"), 1));
+                Assert.Equal(new[] { "CODE", "QTY", "TIMELONG" }, Column(w.C<ListView>("lvwFreeTask"), 1));
+                Assert.True(w.C<ListView>("lvwFreeTask").Items[1].Checked);
+                Assert.Equal(1, StoredFreeTask(w).Looping);
+            }
+        }
+
+        [Fact]
+        public void ProcedureTasksAreCreatedRenamedDeletedAndImportedByDropping()
+        {
+            using (Window w = new Window())
+            {
+                NewProcTask(w, "INVENT");
+                NewProcTask(w, "OTHER");
+                ListView list = w.C<ListView>("lvwProc");
+                w.C<TextBox>("txtProc_ProjName").Text = "INVENT";
+                w.Answer("Yes", "OK");
+                w.C<Button>("btnProc_Modify").PerformClick();
+                w.C<TextBox>("txtProc_ProjName").Text = "COUNT";
+                w.Answer("Yes");
+                w.C<Button>("btnProc_Modify").PerformClick();
+                Assert.Equal(new[] { "INVENT", "COUNT" }, Column(list, 1));
+                Drop(list, TestFiles.Data("SAMPLE.tsk"));
+                Assert.Equal(new[] { "INVENT", "COUNT", "SAMPLE" }, Column(list, 1));
+                Assert.Equal(new[] { "MAIN", "LIST" }, Column(w.C<ListView>("lvwProcedure"), 1));
+                Assert.Equal(new[] { "A1", "B2", "C3" }, StoredProcTask(w).Form[1].Table);
+                Select(list, 0);
+                list.Items[1].Selected = true;
+                w.Answer("Yes");
+                w.C<Button>("btnProc_Delete").PerformClick();
+                Assert.Equal(new[] { "SAMPLE" }, Column(list, 1));
+                Assert.Equal("Project name can't be repeated !!", w.Messages[1]);
+            }
+        }
+
+        [Fact]
+        public void FreeTaskIsDownloadedAsTsfOrWithLoopingAsALinkFile()
+        {
+            using (Window w = new Window())
+            {
+                w.UseTerminalPort();
+                w.C<TabControl>("tbcMain").SelectedIndex = 1;
+                Drop(w.C<ListView>("lvwFree"), TestFiles.Data("COUNT.tsf"));
+                w.Answer("Yes", "OK");
+                w.C<Button>("btnFree_Download").PerformClick();
+                w.WaitFor(() => w.Messages.Count == 2);
+                Assert.Equal("Download Completed !!", w.Messages[1]);
+                Assert.Contains("Form=COUNT,3", File.ReadAllLines(Window.TerminalState));
+
+                w.C<ListView>("lvwFreeTask").Items[1].Checked = false;
+                w.Answer("Yes", "OK");
+                w.C<Button>("btnFree_Download").PerformClick();
+                w.WaitFor(() => w.Messages.Count == 4);
+                Assert.StartsWith("Download free task completed !!", w.Messages[3]);
+                Assert.Contains("Form=COUNT,3", File.ReadAllLines(Window.TerminalState));
+            }
+        }
+
+        [Fact]
+        public void ProcedureTaskIsCompiledAndDownloaded()
+        {
+            using (Window w = new Window())
+            {
+                w.UseTerminalPort();
+                w.C<TabControl>("tbcMain").SelectedIndex = 2;
+                Drop(w.C<ListView>("lvwProc"), TestFiles.Data("SAMPLE.tsk"));
+                w.Answer("Yes", "Yes", "OK");
+                w.C<Button>("btnProc_Download").PerformClick();
+                w.WaitFor(() => w.Messages.Count == 3);
+                Assert.Equal("Download Completed !!", w.Messages[2]);
+                string[] state = File.ReadAllLines(Window.TerminalState);
+                Assert.Equal(new[] { "Form=STOCK,2", "Form=SHELF,1" }, state.Where(l => l.StartsWith("Form=")));
+                Assert.DoesNotContain(state, l => l.StartsWith("Record="));
             }
         }
     }
