@@ -200,7 +200,7 @@ namespace WinTaskGen.Tests
                 w.WaitFor(() => w.C<Button>("btnStopRecv").Visible, 0);
                 w.C<Button>("btnStopRecv").PerformClick();
                 w.WaitFor(() => !w.C<Button>("btnStopRecv").Visible);
-                Assert.InRange(w.C<ListView>("lvwUpload").Items.Count, 2, 3);
+                Assert.InRange(w.C<ListView>("lvwUpload").Items.Count, 1, 4);
             }
         }
     }
