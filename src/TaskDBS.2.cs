@@ -203,7 +203,8 @@ namespace WinTaskGen_Advenced_v5
         }
 
         /// <summary>
-        /// Parses a 13-character form header, seq(0,2) Name(3,8) Type(12), and appends a new form.
+        /// Parses a 19-character form header, seq(0,2) Name(3,8) Type(12) MaxRecords(14,5), and
+        /// appends a new form.
         /// The type letter must be D, T, F or V, compared without regard to case.
         /// </summary>
         private bool AnalysisDataForm(string Variable, ref _ProcTask ProcTask)
