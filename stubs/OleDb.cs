@@ -17,7 +17,6 @@ namespace System.Data.OleDb
     public class OleDbParameter
     {
         public string Name;
-        public OleDbType Type;
         public object Value;
     }
 
@@ -29,7 +28,6 @@ namespace System.Data.OleDb
         {
             OleDbParameter parameter = new OleDbParameter();
             parameter.Name = name;
-            parameter.Type = type;
             Items.Add(parameter);
             return parameter;
         }

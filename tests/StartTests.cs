@@ -14,6 +14,21 @@ namespace WinTaskGen.Tests
     public class StartTests
     {
         [Fact]
+        public void StartUpLoadsLanguagesPortSettingsAndClock()
+        {
+            using (Window w = new Window())
+            {
+                Assert.Equal(new object[] { "English", "French" }, new System.Collections.ArrayList(w.C<ComboBox>("cbxLanguage").Items).ToArray());
+                Assert.Equal("115200", w.C<ComboBox>("cbxBaudrate").Text);
+                Assert.Equal("None", w.C<ComboBox>("cbxParity").Text);
+                Assert.Equal(14, w.C<ComboBox>("cbxRecord_Delimiter_1").SelectedIndex);
+                Assert.Contains("COM1", new System.Collections.ArrayList(w.C<ComboBox>("cbxComport").Items).ToArray());
+                w.Pump(1200);
+                Assert.StartsWith(DateTime.Now.ToString("yyyy/MM/dd"), w.C<ToolStripStatusLabel>("tssClock").Text);
+            }
+        }
+
+        [Fact]
         public void StartUpDialogHandsOnTheLogoFromTheTaskDatabase()
         {
             string db = TestFiles.TaskDatabase();
