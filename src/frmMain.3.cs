@@ -582,6 +582,8 @@ namespace WinTaskGen_Advenced_v5
 
                 // The count subtracts one on the assumption that a header row is present.
                 txtRecvCnt.Text = (lvwUpload.Items.Count - 1).ToString();
+                // Each record moves the progress bar one step, within its maximum.
+                if (tsbMain.Value < tsbMain.Maximum) tsbMain.Value++;
             }
 
             item.EnsureVisible();

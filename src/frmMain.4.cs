@@ -830,6 +830,11 @@ namespace WinTaskGen_Advenced_v5
 				// before the template is saved.
 				this.lvwFreeTask.Items.RemoveAt(index);
 				this.m_FreeTask.Info.RemoveAt(index);
+				// The looping field keeps its field; none is left when it is the one deleted.
+				if (this.m_FreeTask.Looping >= index)
+				{
+					this.m_FreeTask.Looping = ((this.m_FreeTask.Looping == index) ? -1 : (this.m_FreeTask.Looping - 1));
+				}
 				this.ToUpdateFreeTaskInfo(ref this.m_FreeTask);
 				if (this.lvwFreeTask.Items.Count > 0)
 				{

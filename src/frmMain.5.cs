@@ -41,8 +41,8 @@ namespace WinTaskGen_Advenced_v5
                 s_Index = lvwFreeTask.SelectedItems[0].Index;
 
                 // The field record is rebuilt from the row's columns: name in 1, min in 3, max in
-                // 4, prompt in 5, store flag in 6, date/time format in 7 and input mode in 8.
-                // Column 2 is not read back.
+                // 4, prompt in 5, store flag in 6, data check in 7 (the raw format in 9 for Format
+                // Time) and input mode in 8. Column 2 is not read back.
                 s_TaskInfo = new TaskDBS._FreeTaskInfo();
                 s_TaskInfo.Name = s_Item.SubItems[1].Text;
                 s_TaskInfo.InputMode = byte.Parse(s_Item.SubItems[8].Text);
@@ -51,25 +51,28 @@ namespace WinTaskGen_Advenced_v5
                 s_TaskInfo.Prompt = s_Item.SubItems[5].Text;
                 // Store is true only for the exact text "True", as written by bool.ToString().
                 s_TaskInfo.Store = (s_Item.SubItems[6].Text == "True") ? true : false;
-                s_TaskInfo.DataCheckEditing = s_Item.SubItems[7].Text;
+                s_TaskInfo.DataCheckEditing = s_Item.SubItems[(s_TaskInfo.InputMode == 5) ? 9 : 7].Text;
 
                 // Removing first and then inserting at s_Index - 1 swaps the record with the one
                 // above. For example, moving index 3 gives remove 3, insert at 2.
                 m_FreeTask.Info.RemoveAt(s_Index);
                 m_FreeTask.Info.Insert(s_Index - 1, s_TaskInfo);
+                // The looping field follows its row when it is one of the two swapped.
+                if ((m_FreeTask.Looping == s_Index) || (m_FreeTask.Looping == s_Index - 1)) m_FreeTask.Looping = 2 * s_Index - 1 - m_FreeTask.Looping;
                 ToUpdateFreeTaskInfo(ref m_FreeTask);
 
                 // A copy of the row is inserted one place higher. The original shifts down by one,
                 // so s_Item.Index now points at it and the next RemoveAt deletes the original, not
                 // the copy.
                 ListViewItem li = lvwFreeTask.Items.Insert(s_Item.Index - 1, s_Item.Index.ToString());
-                // Copies sub-items 1 to 8. The inserted row already holds column 0, the row
+                // Copies sub-items 1 to 9. The inserted row already holds column 0, the row
                 // number.
-                for (int k = 1; k < 9; k++)
+                for (int k = 1; k < 10; k++)
                 {
                     li.SubItems.Add(s_Item.SubItems[k].Text);
                 }
                 lvwFreeTask.Items.RemoveAt(s_Item.Index);
+                li.Checked = s_Item.Checked;
                 // Row numbers in column 0 are rewritten 1..n after the move, because the copied
                 // row still carries its old number.
                 for (int i = 1; i <= lvwFreeTask.Items.Count; i++)
@@ -110,24 +113,26 @@ namespace WinTaskGen_Advenced_v5
                 s_TaskInfo.Max = int.Parse(s_Item.SubItems[4].Text);
                 s_TaskInfo.Prompt = s_Item.SubItems[5].Text;
                 s_TaskInfo.Store = (s_Item.SubItems[6].Text == "True") ? true : false;
-                s_TaskInfo.DataCheckEditing = s_Item.SubItems[7].Text;
+                s_TaskInfo.DataCheckEditing = s_Item.SubItems[(s_TaskInfo.InputMode == 5) ? 9 : 7].Text;
 
                 // Inserting at s_Index + 2 before removing keeps s_Index valid for the removal.
                 // Once the original goes, the record lands at s_Index + 1. For example, index 2 in
                 // a list of 5: insert at 4, remove 2, record ends at 3.
                 m_FreeTask.Info.Insert(s_Index + 2, s_TaskInfo);
                 m_FreeTask.Info.RemoveAt(s_Index);
+                if ((m_FreeTask.Looping == s_Index) || (m_FreeTask.Looping == s_Index + 1)) m_FreeTask.Looping = 2 * s_Index + 1 - m_FreeTask.Looping;
                 ToUpdateFreeTaskInfo(ref m_FreeTask);
 
                 // The same insert-then-remove order is used for the list view. The original row
                 // keeps its index here, so RemoveAt(s_Item.Index) deletes it and the copy settles
                 // one row lower.
                 ListViewItem li = lvwFreeTask.Items.Insert(s_Item.Index + 2, s_Item.Index.ToString());
-                for (int k = 1; k < 9; k++)
+                for (int k = 1; k < 10; k++)
                 {
                     li.SubItems.Add(s_Item.SubItems[k].Text);
                 }
                 lvwFreeTask.Items.RemoveAt(s_Item.Index);
+                li.Checked = s_Item.Checked;
                 for (int i = 1; i <= lvwFreeTask.Items.Count; i++)
                 {
                     lvwFreeTask.Items[i - 1].Text = i.ToString();

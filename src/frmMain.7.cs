@@ -237,10 +237,11 @@ namespace WinTaskGen_Advenced_v5
             }
             for (int PrrIdex = 0; PrrIdex < task.Procedure.Count; PrrIdex++)
             {
-                // UDF counts forms from 1. The bound check must stay before the Form[UDF - 1]
-                // lookup, because && stops there and keeps the index within the form list.
+                // UDF counts forms from 1; 0 names no form. The bound checks must stay before the
+                // Form[UDF - 1] lookup, because && stops there and keeps the index within the form
+                // list.
                 if (task.Procedure[PrrIdex].Type == TaskDBS._ProcedureType.Function &&
-                    task.Procedure[PrrIdex].UDF <= task.Form.Count &&
+                    task.Procedure[PrrIdex].UDF > 0 && task.Procedure[PrrIdex].UDF <= task.Form.Count &&
                     task.Form[task.Procedure[PrrIdex].UDF - 1].Looping > 0)
                 {
                     string[] InputNameArray = new string[task.Form[task.Procedure[PrrIdex].UDF - 1].Fields.Count];
@@ -304,17 +305,15 @@ namespace WinTaskGen_Advenced_v5
                             break;
                         }
                     }
-                    // The Function entry is replaced by a Procedure2 entry with the same name,
-                    // prompting and UDF number. The new entry is appended at the end of the list
-                    // rather than kept in place.
+                    // The Function entry is replaced where it stands by a Procedure2 entry with
+                    // the same name, prompting and UDF number.
                     TaskDBS._ProceInfo newProc = new TaskDBS._ProceInfo();
                     newProc.Initialize();
                     newProc.Name = PrcName;
                     newProc.Type = TaskDBS._ProcedureType.Procedure2;
                     newProc.Prompting = task.Procedure[PrrIdex].Prompting;
                     newProc.UDF = UDFNo;
-                    task.Procedure.RemoveAt(PrrIdex);
-                    task.Procedure.Add(newProc);
+                    task.Procedure[PrrIdex] = newProc;
                     string[] Cmd = new string[3] { "LST", "MAC", "LOP" };
                     for (int comIndex = 0; comIndex < 3; comIndex++)
                     {

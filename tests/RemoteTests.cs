@@ -176,6 +176,8 @@ namespace WinTaskGen.Tests
                 Assert.Equal("4", w.C<TextBox>("txtUpload_Records").Text);
                 Assert.Equal("3", w.C<TextBox>("txtUpload_Fields").Text);
                 w.C<Button>("btnUploadData").PerformClick();
+                w.WaitFor(() => w.C<TextBox>("txtRecvCnt").Text != "0", 0);
+                Assert.Equal(w.C<TextBox>("txtRecvCnt").Text, w.C<ToolStripProgressBar>("tsbMain").Value.ToString());
                 w.WaitFor(() => w.C<Button>("btnClearList").Visible && w.C<ListView>("lvwUpload").Items.Count == 5);
                 ListView list = w.C<ListView>("lvwUpload");
                 Assert.Equal("STOCK", list.Items[0].SubItems[1].Text);

@@ -99,24 +99,47 @@ namespace WinTaskGen.Tests
                 fields.Items[0].Selected = true;
                 w.C<TextBox>("txtFree_InputPrompt").Text = "Scan item";
                 w.C<Button>("btnFree_TaskModify").PerformClick();
-                fields.Items[1].Selected = true;
-                w.C<Button>("btnFree_UP").PerformClick();
-                fields.Items[0].Checked = true;
-                Assert.Equal(new[] { "QTY", "CODE", "TIMELONG" }, Column(fields, 1));
 
                 TaskDBS._FreeTask stored = StoredFreeTask(w);
-                Assert.Equal(new[] { "QTY", "CODE", "TIMELONG" }, stored.Info.Select(f => f.Name));
-                Assert.Equal(new byte[] { 0, 2, 3 }, stored.Info.Select(f => f.InputMode));
-                Assert.Equal("Scan item", stored.Info[1].Prompt);
-                Assert.Equal(0, stored.Looping);
+                Assert.Equal(new[] { "CODE", "QTY", "TIMELONG" }, stored.Info.Select(f => f.Name));
+                Assert.Equal(new byte[] { 2, 0, 3 }, stored.Info.Select(f => f.InputMode));
+                Assert.Equal("Scan item", stored.Info[0].Prompt);
+            }
+        }
 
-                fields.Items[2].Selected = true;
+        [Fact]
+        public void MovedAndDeletedFieldsKeepTheirFormatAndTheLoopingField()
+        {
+            using (Window w = new Window())
+            {
+                NewFreeTask(w, "STOCK");
+                ListView fields = w.C<ListView>("lvwFreeTask");
+                AppendField(w, "ITEM");
+                AppendField(w, "QTY", 0);
+                AppendField(w, "", 5);
+                AppendField(w, "SHELF");
+                fields.Items[3].Checked = true;
+                string time = fields.Items[2].SubItems[1].Text;
+                Select(fields, 2);
+                w.C<Button>("btnFree_UP").PerformClick();
+                Select(fields, 3);
+                w.C<Button>("btnFree_UP").PerformClick();
+                w.C<TextBox>("txtFree_InputPrompt").Text = "Shelf";
+                w.C<Button>("btnFree_TaskModify").PerformClick();
+                Select(fields, 1);
+                w.C<Button>("btnFree_Down").PerformClick();
+                Select(fields, 0);
                 w.Answer("Yes");
                 w.C<Button>("btnFree_TaskDelete").PerformClick();
-                AppendField(w, "", 5);
-                stored = StoredFreeTask(w);
-                Assert.Equal("MM/DD/YY\u0018(Space)\u0018hh:mm:ss", stored.Info[2].DataCheckEditing);
-                Assert.Equal(5, stored.Info[2].InputMode);
+                Select(fields, 1);
+
+                TaskDBS._FreeTask stored = StoredFreeTask(w);
+                Assert.Equal(new[] { "SHELF", time, "QTY" }, stored.Info.Select(f => f.Name));
+                Assert.Equal("Shelf", stored.Info[0].Prompt);
+                Assert.Equal(new byte[] { 2, 5, 0 }, stored.Info.Select(f => f.InputMode));
+                Assert.Equal("MM/DD/YY\u0018(Space)\u0018hh:mm:ss", stored.Info[1].DataCheckEditing);
+                Assert.Equal(0, stored.Looping);
+                Assert.Equal(new[] { true, false, false }, fields.Items.Cast<ListViewItem>().Select(i => i.Checked));
             }
         }
 
@@ -405,6 +428,27 @@ namespace WinTaskGen.Tests
                 string[] state = File.ReadAllLines(Window.TerminalState);
                 Assert.Equal(new[] { "Form=STOCK,2", "Form=SHELF,1" }, state.Where(l => l.StartsWith("Form=")));
                 Assert.DoesNotContain(state, l => l.StartsWith("Record="));
+            }
+        }
+
+        [Fact]
+        public void ALoopingFreeTaskEntryIsConvertedWhereItStands()
+        {
+            using (Window w = new Window())
+            {
+                w.UseTerminalPort();
+                w.C<TabControl>("tbcMain").SelectedIndex = 2;
+                Drop(w.C<ListView>("lvwProc"), TestFiles.Data("LOOP.tsk"));
+                w.Answer("Yes", "Yes", "OK");
+                w.C<Button>("btnProc_Download").PerformClick();
+                string[] link = File.ReadAllLines(Path.Combine(Application.StartupPath, "LOOP.tsl"));
+                w.WaitFor(() => w.Messages.Count == 3);
+                Assert.Equal("Download Completed !!", w.Messages.Last());
+                // Each procedure as "name type: its commands", with the macro's lines left out.
+                IEnumerable<string> procedures = string.Join("\n", link).Split(new[] { "###PCDFILE\n" }, StringSplitOptions.None).Skip(1)
+                    .Select(b => b.Split('\n')).Select(l => l[0].Substring(6, 8).Trim() + " " + l[0][17] + ":" +
+                        string.Concat(l.Skip(1).Where(c => c.Length > 8 && c[7] == 'P').Select(c => " " + c.Substring(3, 3))));
+                Assert.Equal(new[] { "FORMS P: LST MAC LOP", "SCAN P: IPF LOP", "EMPTY F:" }, procedures);
             }
         }
     }
