@@ -330,9 +330,7 @@ namespace WinTaskGen_Advenced_v5
                     if (strField[2].Trim() == "") strField[2] = "0";
                     if (strField[3].Trim() == "") strField[3] = "0";
 
-                    // The mode letter is checked here without regard to case, but the mapping
-                    // below compares exactly. A lowercase "k" or "s" therefore passes the check
-                    // and becomes Both.
+                    // The mode letter is checked and mapped without regard to case.
                     if (!(strField[1].ToUpper() == "K" || strField[1].ToUpper() == "S" || strField[1].ToUpper() == "B")) blRet = false;
                     if (!IsNumeric(strField[2])) blRet = false;
                     if (!IsNumeric(strField[3])) blRet = false;
@@ -340,9 +338,9 @@ namespace WinTaskGen_Advenced_v5
                     if (!blRet) break;
 
                     F.Name = strField[0].Trim();
-                    if (strField[1] == "K")
+                    if (strField[1].ToUpper() == "K")
                         F.InputMode = _InputMode.Keyboard;
-                    else if (strField[1] == "S")
+                    else if (strField[1].ToUpper() == "S")
                         F.InputMode = _InputMode.Scanner;
                     else
                         F.InputMode = _InputMode.Both;
@@ -639,7 +637,7 @@ namespace WinTaskGen_Advenced_v5
                 {
                     return "Operand1 is not numeric !!";
                 }
-                i32Tmp = int.Parse(Operand[0]);
+                i32Tmp = IsInteger(Operand[0]) ? int.Parse(Operand[0]) : -1;
                 if (i32Tmp < 100 || i32Tmp > 32767)
                 {
                     return "The Operand1 value must be between 100(0.1s)to 32767(32.767s) !!";
@@ -653,7 +651,7 @@ namespace WinTaskGen_Advenced_v5
                 {
                     return "Operand2 is not numeric !!";
                 }
-                i32Tmp = int.Parse(Operand[1]);
+                i32Tmp = IsInteger(Operand[1]) ? int.Parse(Operand[1]) : -1;
                 if (i32Tmp < 100 || i32Tmp > 3000)
                 {
                     return "The Operand2 value must be between 100 to 3000(HZ) !!";
@@ -722,7 +720,7 @@ namespace WinTaskGen_Advenced_v5
             {
                 return "Operand1 is not numeric !!";
             }
-            i32Tmp = int.Parse(Operand[0]);
+            i32Tmp = IsInteger(Operand[0]) ? int.Parse(Operand[0]) : -1;
             if (i32Tmp < 1 || i32Tmp > 6)
             {
                 return "The Operand1 value must be between 1 to 6(Line) !!";
@@ -897,7 +895,7 @@ namespace WinTaskGen_Advenced_v5
                 {
                     return "Operand1 is not numeric !!";
                 }
-                i32Tmp = int.Parse(Operand[0]);
+                i32Tmp = IsInteger(Operand[0]) ? int.Parse(Operand[0]) : -1;
                 if (i32Tmp < 0 || i32Tmp > 32767)
                 {
                     return "The Operand1 value must be between 0 to 32767(32.767s) !!";
@@ -1038,9 +1036,9 @@ namespace WinTaskGen_Advenced_v5
             }
             else
             {
-                // Only the upper bound is checked, so 0 or negative line numbers pass. int.Parse
-                // can throw if IsNumeric accepts text that int does not.
-                if (int.Parse(Operand[1]) > ProcTask.Macro[idxMacro].Info.Count)
+                // Only the upper bound is checked, so 0 or negative line numbers pass. A number
+                // that is not a whole int, such as 1.5, is a setting error too.
+                if (!IsInteger(Operand[1]) || int.Parse(Operand[1]) > ProcTask.Macro[idxMacro].Info.Count)
                 {
                     return "Operand2 jump point setting error !!";
                 }

@@ -165,9 +165,9 @@ namespace WinTaskGen_Advenced_v5
 				return "Operand2 must be a numeric or Value variable type !!";
 			}
 			// The range check applies only to numeric literals. A value variable is accepted
-			// whatever value it holds at run time. int.Parse throws on a numeric string that has a
-			// decimal point or lies outside the int range.
-			if (this.IsNumeric(Operand[1]) && (int.Parse(Operand[1]) < 1 || int.Parse(Operand[1]) > 127))
+			// whatever value it holds at run time. A literal that is not a whole int, such as 1.5,
+			// is out of range.
+			if (this.IsNumeric(Operand[1]) && (!this.IsInteger(Operand[1]) || int.Parse(Operand[1]) < 1 || int.Parse(Operand[1]) > 127))
 			{
 				return "The Operand2 value must be between 1 to 127 !!";
 			}
@@ -257,7 +257,7 @@ namespace WinTaskGen_Advenced_v5
 				{
 					// A numeric timeout literal is parsed as an integer number of milliseconds in
 					// the range 0 to 32767. A value variable is accepted without any range check.
-					timeout = int.Parse(Operand[0]);
+					timeout = this.IsInteger(Operand[0]) ? int.Parse(Operand[0]) : -1;
 					if (timeout < 0 || timeout > 32767)
 					{
 						return "The Operand1 value must be between 0(0s)to 32767(32.767s) !!";
@@ -447,11 +447,10 @@ namespace WinTaskGen_Advenced_v5
 			string line = "LINE(" + (idxCmd + 1).ToString() + ") : ";
 			line = line + ProcTask.Macro[idxMacro].Info[idxCmd].Command.ToString() + " ";
 			// Pads each operand to an 18-character column. The column width is the same as the
-			// 18-character limit the checks apply to quoted strings. An operand longer than 18
-			// characters makes the count negative, and new string then throws
-			// ArgumentOutOfRangeException.
-			line = line + operands[0] + new string(' ', 18 - operands[0].Length) + " ";
-			line = line + operands[1] + new string(' ', 18 - operands[1].Length) + "\r\n";
+			// 18-character limit the checks apply to quoted strings. A longer operand is written
+			// whole, and its check reports the length.
+			line = line + operands[0].PadRight(18) + " ";
+			line = line + operands[1].PadRight(18) + "\r\n";
 			string message = "";
 			// Commands listed below with no handler take no operands and are always accepted.
 			switch (ProcTask.Macro[idxMacro].Info[idxCmd].Command)

@@ -18,8 +18,8 @@ namespace WinTaskGen_Advenced_v5
         	private void MakeSymbol_DIV(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
         	{
             		// Operand 1 may be a number-type variable or a constant. Operand 2 must name a
-            		// number-type variable; its index is written unchecked, so a failed lookup
-            		// yields "-001".
+            		// number-type variable; a failed lookup is written as 000, as in the other
+            		// commands.
             		string[] strSplitOpr = new string[2];
             		int iTmp = -1, iIdx = -1;
 
@@ -53,6 +53,7 @@ namespace WinTaskGen_Advenced_v5
              		 * processing the operand 2
              		 */
             		iTmp = IsVariable(strSplitOpr[1], 2, ProcTask);
+            		if (iTmp < 0) iTmp = 0;
 
             		Cmd.Symbol[3] = "V";
             		Cmd.Symbol[4] = iTmp.ToString("000");
@@ -474,8 +475,8 @@ namespace WinTaskGen_Advenced_v5
                         strSplitOpr[0] = strSplitOpr[0].Substring(1, strSplitOpr[0].Length - 1);
 
                     // Checked after the leading quote is removed, so a lone quote character
-                    // becomes an empty string here and makes this Substring throw.
-                    if (strSplitOpr[0].Substring(strSplitOpr[0].Length - 1, 1) == "\"")
+                    // becomes an empty string here and is counted as D000.
+                    if (strSplitOpr[0].EndsWith("\""))
                         strSplitOpr[0] = strSplitOpr[0].Substring(0, strSplitOpr[0].Length - 1);
 
                     Cmd.Symbol[1] = "D";

@@ -32,7 +32,7 @@ namespace WinTaskGen_Advenced_v5
                 // The leading and trailing quotes are removed separately, so a literal with only
                 // one quote still loses it.
                 if (operand[0].Substring(0, 1) == "\"") operand[0] = operand[0].Substring(1, operand[0].Length - 1);
-                if (operand[0].Substring(operand[0].Length - 1, 1) == "\"") operand[0] = operand[0].Substring(0, operand[0].Length - 1);
+                if (operand[0].EndsWith("\"")) operand[0] = operand[0].Substring(0, operand[0].Length - 1);
                 constantIndex = GetConstantIndex(operand[0], ref constant);
                 Cmd.Symbol[1] = "C";
                 // The "000" format pads indices to three digits, which is the width every symbol

@@ -403,18 +403,15 @@ namespace WinTaskGen_Advenced_v5
             // The xBarcode list is reused to collect the .lbl file contents.
             xBarcode.Clear();
             i_count = 0;
-            // Only macros that contain at least one LBL add lines beyond their ###LABELFILE
-            // header. The macro file name is written before the first label only.
+            // Each macro adds one ###LABELFILE header, and only macros that contain at least one
+            // LBL add lines beyond it. The macro file name is written before the first label only.
             for (idx = 0; idx < ProcTask.Macro.Count; idx++) //取得標記記數據
             {
                 temp = "";
                 i_count = 0;
+                xBarcode.Add("###LABELFILE");
                 for (int pt = 0; pt < ProcTask.Macro[idx].Info.Count; pt++)
                 {
-                    if (pt == 0)
-                    {
-                        xBarcode.Add("###LABELFILE");
-                    }
                     if (ProcTask.Macro[idx].Info[pt].Command == "LBL")
                     {
                         if (temp == "")
@@ -476,12 +473,12 @@ namespace WinTaskGen_Advenced_v5
                                 int ptBuffer = 0;
                                 if (PtNumber > 0 && PtNumber - 1 < ProcTask.Macro[idx].Info.Count)
                                 {
-                                    // When the target is itself a label, the jump moves to the
-                                    // entry after it. Then every label before the new target is
+                                    // When the target is itself a label, the jump moves past it
+                                    // and any labels that follow it. Then every label before the new target is
                                     // subtracted. For example, with entries LBL, X, Y, a target of
                                     // 1 moves to 2, and one label is subtracted, giving line 1,
                                     // which is X.
-                                    if (ProcTask.Macro[idx].Info[PtNumber - 1].Command == "LBL")
+                                    while (PtNumber - 1 < ProcTask.Macro[idx].Info.Count && ProcTask.Macro[idx].Info[PtNumber - 1].Command == "LBL")
                                     {
                                         PtNumber++;
                                     }
@@ -509,7 +506,7 @@ namespace WinTaskGen_Advenced_v5
                                 // the fixed width.
                                 for (int s1 = 0; s1 < Labels.Count; s1++)
                                 {
-                                    if (Labels[s1].Mac == ProcTask.Macro[idx].Name && Labels[s1].Lbl == ProcTask.Macro[idx].Info[pt].Operand2)
+                                    if (Labels[s1].Mac == ProcTask.Macro[idx].Name.Trim() && Labels[s1].Lbl == ProcTask.Macro[idx].Info[pt].Operand2.Trim())
                                     {
                                         temp += Labels[s1].Position.ToString().Trim();
                                         temp += new string(' ', 18 - Labels[s1].Position.ToString().Trim().Length);

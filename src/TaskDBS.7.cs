@@ -28,7 +28,7 @@ namespace WinTaskGen_Advenced_v5
 			{
 				// The list holds _TslCommand structs by value. The copies built here get their own
 				// Operand arrays, so later rewrites never touch ProcTask.Macro.
-				if (ProcTask.Macro[l].Name == Mac)
+				if (ProcTask.Macro[l].Name.Trim() == Mac.Trim())
 				{
                     for (j = 0; j < ProcTask.Macro[l].Info.Count; j++)
                     {
@@ -68,8 +68,7 @@ namespace WinTaskGen_Advenced_v5
 			OffSet = 0;
 			// Numeric targets are 1-based line numbers in the macro as written, LBL lines
 			// included. They are changed to positions counted after the LBL lines are removed. A
-			// target of 0, or one past the macro length, throws at the TslCommand[Ret - 1] index
-			// below.
+			// target of 0 throws at the TslCommand[Ret - 1] index below.
 			for (int i = 0; i < TslCommand.Count; i++)
 			{
 				if (TslCommand[i].Cmd == "JMP")
@@ -81,8 +80,8 @@ namespace WinTaskGen_Advenced_v5
 						Ret = int.Parse(TslCommand[i].Operand[1]);
 						j = 0;
 
-						// 해당 줄이 LBL인 경우 한줄 더 포함
-						if (TslCommand[Ret - 1].Cmd == "LBL")
+						// A target on an LBL line moves past it and past any LBL lines after it.
+						while (Ret - 1 < TslCommand.Count && TslCommand[Ret - 1].Cmd == "LBL")
 						{
 							Ret++;
 						}
@@ -117,7 +116,7 @@ namespace WinTaskGen_Advenced_v5
 					{
 						for (int k = 0; k < stLabelInfo.Count; k++)
 						{
-							if (stLabelInfo[k].Lbl == TslCommand[i].Operand[1])
+							if (stLabelInfo[k].Lbl.Trim() == TslCommand[i].Operand[1].Trim())
 							{
 								st = new _TslCommand();
 								st.Initilize();

@@ -150,6 +150,7 @@ namespace WinTaskGen_Advenced_v5
                     stream.Flush();
                 }
             }
+            img.Dispose();
             return buffer;
         }
 
@@ -166,9 +167,15 @@ namespace WinTaskGen_Advenced_v5
             command.CommandType = CommandType.Text;
             command.CommandText = "UPDATE IMG SET Logo = @bty WHERE SerNo = 1;";
             command.Parameters.Add("@bty", OleDbType.Binary).Value = buffer;
-            command.ExecuteNonQuery();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.dbRelease();
+            }
             command = null;
-            this.dbRelease();
             dbs.CloseDB();
             dbs = null;
         }
@@ -424,9 +431,15 @@ namespace WinTaskGen_Advenced_v5
                 // with no fields.
                 command.CommandText = "INSERT INTO FREETASK (ProjName, TaskInfo, AccessTime) VALUES ('" + EscapeSql(TaskName) + "',@bty,'" + AccessTime.ToString("yyyy/MM/dd HH:mm:ss") + "');";
                 command.Parameters.Add("@bty", OleDbType.Binary).Value = buffer;
-                command.ExecuteNonQuery();
+                try
+                {
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    this.dbRelease();
+                }
                 command = null;
-                this.dbRelease();
                 if (num == 0)
                 {
                     num = -2;
@@ -491,9 +504,15 @@ namespace WinTaskGen_Advenced_v5
             // OleDb binds parameters by position, not by name. Any parameters added later must
             // follow the order they appear in the SQL.
             command.Parameters.Add("@bty", OleDbType.Binary).Value = buffer;
-            command.ExecuteNonQuery();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.dbRelease();
+            }
             command = null;
-            this.dbRelease();
         }
 
         /// <summary>

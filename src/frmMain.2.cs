@@ -18,7 +18,7 @@ namespace WinTaskGen_Advenced_v5
         {
             // A second running copy of the same process name closes this form straight away,
             // before anything else loads.
-            if (PrevInstance()) { Close(); this.Dispose(); }
+            if (PrevInstance()) { Close(); this.Dispose(); return; }
 
             if (File.Exists(Application.StartupPath + "\\Logo.jpg"))
             {
@@ -241,6 +241,8 @@ namespace WinTaskGen_Advenced_v5
                 ms.Position = 0;
                 image = Image.FromStream(ms);
                 resultBitmap = new Bitmap(image);
+                image.Dispose();
+                ms.Dispose();
             }
             catch
             {

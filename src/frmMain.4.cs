@@ -343,10 +343,10 @@ namespace WinTaskGen_Advenced_v5
 				else
 				{
 					// A new template is first created to get a serial, then its fields are written
-					// with ChangeFreeTask.
+					// with ChangeFreeTask. A failed insert writes and lists nothing.
 					_FreeTask.SerNo = taskDBS.AddFreeTask(this.m_DevFile, _FreeTask.Name, _FreeTask.AccessTime);
-					taskDBS.ChangeFreeTask(this.m_DevFile, ref _FreeTask);
-					flag = true;
+					flag = _FreeTask.SerNo > 0;
+					if (flag) taskDBS.ChangeFreeTask(this.m_DevFile, ref _FreeTask);
 				}
 				fileInfo = null;
 				if (flag)
@@ -447,7 +447,7 @@ namespace WinTaskGen_Advenced_v5
 				TaskDBS taskDBS = new TaskDBS();
 				// Each pass deletes the current first selected row. The loop runs once for each
 				// row that was selected when it started. A row whose database delete fails stays
-				// in the list.
+				// in the list, unselected, so the next pass takes the next row.
 				int num2 = this.lvwFree.SelectedItems.Count - 1;
 				int num3 = 0;
                 int j = num2;
@@ -460,6 +460,7 @@ namespace WinTaskGen_Advenced_v5
 					{
 						this.lvwFree.Items.RemoveAt(num);
 					}
+					else listViewItem.Selected = false;
 					this.lvwFree.Refresh();
 				}
 				if (this.lvwFree.Items.Count > 0)
@@ -694,7 +695,7 @@ namespace WinTaskGen_Advenced_v5
 
 		private void FreeTaskInfoComponent()
 		{
-			this.btnFree_Download.Enabled = (this.lvwFreeTask.Items.Count > 0);
+			this.btnFree_Download.Enabled = (this.lvwFreeTask.Items.Count > 0 && this.cbxComport.Items.Count > 0);
 			this.btnFree_TaskModify.Enabled = (this.lvwFreeTask.Items.Count > 0);
 			this.btnFree_TaskDelete.Enabled = (this.lvwFreeTask.Items.Count > 0);
 			this.btnFree_UP.Enabled = (this.lvwFreeTask.Items.Count > 1);
@@ -721,6 +722,8 @@ namespace WinTaskGen_Advenced_v5
 					this.cbxFreeTime.Text
 				});
 				int num2 = int.Parse(this.txtFree_MLength.Text);
+				text2 = text2.Replace("(Space)", " ");
+				text2 = text2.Replace("(None)", "");
 				_FreeTaskInfo.Name = this.txtFree_FieldName.Text.Trim();
 				_FreeTaskInfo.InputMode = b;
 				// For Format Time, Min and Max both take the length typed in txtFree_MLength, and
@@ -766,7 +769,11 @@ namespace WinTaskGen_Advenced_v5
 
 		private void btnFree_TaskModify_Click(object sender, EventArgs e)
 		{
-			// This assumes a field row is selected; SelectedItems[0] throws otherwise.
+			// Nothing is modified while no field row is selected.
+			if (this.lvwFreeTask.SelectedItems.Count <= 0)
+			{
+				return;
+			}
 			int index = this.lvwFreeTask.SelectedItems[0].Index;
 			string text = this.FreeTaskCheck(index, false);
 			if (text == "")

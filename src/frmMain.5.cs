@@ -485,7 +485,7 @@ namespace WinTaskGen_Advenced_v5
             // cleared and the result code is shown.
             if (End)
             {
-                s_TsfFile = Application.StartupPath + "\\" + lvwFree.SelectedItems[0].SubItems[1].Text + ".tsf";
+                s_TsfFile = Application.StartupPath + "\\" + lvwFree.SelectedItems[0].SubItems[1].Text.Trim() + ".tsf";
                 if (File.Exists(s_TsfFile))
                 {
                     File.Delete(s_TsfFile);
@@ -827,10 +827,10 @@ namespace WinTaskGen_Advenced_v5
                 else
                 {
                     // New tasks get their SerNo from AppendProcTask first, and the full content is
-                    // written with it afterward.
+                    // written with it afterward. A failed insert writes and lists nothing.
                     m_Task.SerNo = s_TaskDBS.AppendProcTask(m_DevFile, m_Task.Name, m_Task.AccessTime);
-                    s_TaskDBS.UpdateProceTask(m_DevFile, m_Task);
-                    insert = true;
+                    insert = m_Task.SerNo > 0;
+                    if (insert) s_TaskDBS.UpdateProceTask(m_DevFile, m_Task);
                 }
                 s_FileName = null;
                 // Only new tasks add a row. Overwritten tasks keep their row, and that row is just

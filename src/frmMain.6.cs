@@ -618,6 +618,7 @@ namespace WinTaskGen_Advenced_v5
                     // index in m_ProcTask.Procedure.
                     frmProcedure thsProcedure = new frmProcedure(m_ProcTask, lvwProcedure.SelectedItems[0].Index);
                     thsProcedure.ShowDialog();
+                    thsProcedure.Dispose();
                     thsProcedure = null;
                     break;
                 case "FreeTask":
@@ -642,6 +643,7 @@ namespace WinTaskGen_Advenced_v5
                 case "Procedure":
                     frmProcedure thsProcedure = new frmProcedure(m_ProcTask, lvwProcedure.SelectedItems[0].Index);
                     thsProcedure.ShowDialog();
+                    thsProcedure.Dispose();
                     thsProcedure = null;
                     break;
                 case "FreeTask":

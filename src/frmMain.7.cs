@@ -562,6 +562,7 @@ namespace WinTaskGen_Advenced_v5
                     MessageBox.Show("Communication failure , check the equipment ! !", "System Message",
                          MessageBoxButtons.OK,
                         MessageBoxIcon.Question);
+                    SVDir.Dispose();
                     return;
                 }
 
@@ -580,13 +581,19 @@ namespace WinTaskGen_Advenced_v5
                 {
                     CommWaitting(false);
                     m_TaskGen.ProceTaskEvent += new Controller.ProceTaskProgress(OnProceTaskProgress);
+                    // As for the selected task, -1 and -2 detach the handler and end the wait
+                    // state here.
                     switch (m_TaskGen.DownloadTSL(SVDir.FileName, Over_writte))
                     {
-                        case -1: MessageBox.Show("Port open failed !!", "System Message",
+                        case -1: m_TaskGen.ProceTaskEvent -= new Controller.ProceTaskProgress(OnProceTaskProgress);
+                            CommWaitting(true);
+                            MessageBox.Show("Port open failed !!", "System Message",
                                  MessageBoxButtons.OK,
                                  MessageBoxIcon.Exclamation);
                             break;
-                        case -2: MessageBox.Show("File not found !!", "System Message",
+                        case -2: m_TaskGen.ProceTaskEvent -= new Controller.ProceTaskProgress(OnProceTaskProgress);
+                            CommWaitting(true);
+                            MessageBox.Show("File not found !!", "System Message",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Exclamation);
                             break;
@@ -665,7 +672,7 @@ namespace WinTaskGen_Advenced_v5
                     if (lvwFree.Items.Count > 0 && lvwFree.SelectedItems.Count > 0)
                     {
                         path = System.Windows.Forms.Application.StartupPath +
-                                                      "\\" + lvwFree.SelectedItems[0].SubItems[1].Text + ".tsl";
+                                                      "\\" + lvwFree.SelectedItems[0].SubItems[1].Text.Trim() + ".tsl";
                         if (System.IO.File.Exists(path))
                         {
                             System.IO.File.Delete(path);

@@ -70,6 +70,12 @@ namespace WinTaskGen.Tests
             TaskDBS._ProcTask back = new TaskDBS._ProcTask();
             Assert.Equal("", dbs.ProcTaskFromFile(Path.Combine(dir, "SAMPLE.tsk"), ref back));
             Assert.Equal(Describe(task), Describe(back));
+
+            // A jump to a label named with spaces around it still finds the label.
+            back.Macro[0].Info[4] = new TaskDBS._MacroInfo { Command = "JMP", Operand1 = "NE", Operand2 = " AGAIN " };
+            dbs.ProcTaskToTskFile(Path.Combine(dir, "SAMPLE.tsk"), back);
+            Assert.Equal("", dbs.ProcTaskFromFile(Path.Combine(dir, "SAMPLE.tsk"), ref back));
+            Assert.Equal("AGAIN", back.Macro[0].Info[4].Operand2);
         }
 
         [Fact]
@@ -117,13 +123,17 @@ namespace WinTaskGen.Tests
             task.Procedure[0].Info[0] = new TaskDBS._ProceTaskInfo { Command = "IPF", Parameter = "QTY" };
             task.Procedure[0].Info[1] = new TaskDBS._ProceTaskInfo { Command = "MAC", Parameter = "NOPE" };
             task.Procedure[1].Info[0] = new TaskDBS._ProceTaskInfo { Command = "XYZ", Parameter = "" };
+            task.Macro[0].Info[0] = new TaskDBS._MacroInfo { Command = "MSG", Operand1 = "COUNTING ALL THE STOCK", Operand2 = "1" };
+            task.Macro[0].Info[1] = new TaskDBS._MacroInfo { Command = "MSG", Operand1 = "COUNTING", Operand2 = "1.5" };
             task.Macro[0].Info[3] = new TaskDBS._MacroInfo { Command = "CMP", Operand1 = "QTY", Operand2 = "NAME" };
             dbs.AnalysisProcedureTask(task, ref errors);
-            Assert.Equal(4, errors.Count);
+            Assert.Equal(6, errors.Count);
             Assert.StartsWith("#Procedure[MAIN] Error message : Operand must be a field !!", errors[0]);
             Assert.StartsWith("#Procedure[MAIN] Error message : Operand must be a macro !!", errors[1]);
             Assert.StartsWith("#Procedure[LIST] Error message : Invalid command !!", errors[2]);
-            Assert.StartsWith("#Macro[CHECK] Error message : Different types of parameters specified !!", errors[3]);
+            Assert.StartsWith("#Macro[CHECK] Error message : The Operand1 string length must be less than 18 bytes !!", errors[3]);
+            Assert.StartsWith("#Macro[CHECK] Error message : The Operand2 value must be between 1 to 127 !!", errors[4]);
+            Assert.StartsWith("#Macro[CHECK] Error message : Different types of parameters specified !!", errors[5]);
         }
 
         [Fact]
@@ -150,6 +160,12 @@ namespace WinTaskGen.Tests
                 "03 LOP P 002 X     X" }, tsl.Skip(pcd + 1).Take(9).Select(l => l.TrimEnd()));
             Assert.Equal("00001 LIST     2 F 3.List", tsl[pcd + 11].TrimEnd());
             Assert.Equal(new[] { "2", "00003 01", "A1", "B2", "C3" }, tsl.Skip(tsl.IndexOf("###TBLFILE") + 1).Take(5));
+
+            // A divisor that is no number variable is written as variable 000, in the fixed width.
+            TaskDBS._ProcTask task = Sample();
+            task.Macro[0].Info[1] = new TaskDBS._MacroInfo { Command = "DIV", Operand1 = "QTY", Operand2 = "NAME" };
+            dbs.ProcTaskToTslFile(file, task);
+            Assert.Contains("02 DIV M 010 V 000 V 000", File.ReadAllLines(file, Encoding.Default).Select(l => l.TrimEnd()));
         }
 
         [Fact]

@@ -29,6 +29,26 @@ namespace WinTaskGen.Tests
         }
 
         [Fact]
+        public void AnotherCopyRunningClosesTheWindowAtStart()
+        {
+            // A process under this program's name stands for the copy that runs already.
+            string copy = Path.Combine(TestFiles.Dir(), System.Diagnostics.Process.GetCurrentProcess().ProcessName);
+            File.Copy("/bin/sleep", copy);
+            using (System.Diagnostics.Process running = System.Diagnostics.Process.Start(copy, "30"))
+            {
+                Exception thrown = null;
+                System.Threading.ThreadExceptionEventHandler handler = delegate (object sender, System.Threading.ThreadExceptionEventArgs e) { thrown = e.Exception; };
+                Application.ThreadException += handler;
+                frmMain form = new frmMain();
+                form.Show();
+                Application.ThreadException -= handler;
+                running.Kill();
+                Assert.Null(thrown);
+                Assert.True(form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void StartUpDialogHandsOnTheLogoFromTheTaskDatabase()
         {
             string db = TestFiles.TaskDatabase();

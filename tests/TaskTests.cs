@@ -99,6 +99,10 @@ namespace WinTaskGen.Tests
                 fields.Items[0].Selected = true;
                 w.C<TextBox>("txtFree_InputPrompt").Text = "Scan item";
                 w.C<Button>("btnFree_TaskModify").PerformClick();
+                // With the selection cleared, Modify changes nothing.
+                fields.Items[0].Selected = false;
+                w.C<TextBox>("txtFree_InputPrompt").Text = "Lost";
+                w.C<Button>("btnFree_TaskModify").PerformClick();
 
                 TaskDBS._FreeTask stored = StoredFreeTask(w);
                 Assert.Equal(new[] { "CODE", "QTY", "TIMELONG" }, stored.Info.Select(f => f.Name));
@@ -428,7 +432,34 @@ namespace WinTaskGen.Tests
                 string[] state = File.ReadAllLines(Window.TerminalState);
                 Assert.Equal(new[] { "Form=STOCK,2", "Form=SHELF,1" }, state.Where(l => l.StartsWith("Form=")));
                 Assert.DoesNotContain(state, l => l.StartsWith("Record="));
+
+                // A chosen link file that is gone by the time it is sent, then one that is there.
+                string link = Path.Combine(TestFiles.Dir(), "SAMPLE.TSL");
+                new TaskDBS().ProcTaskToTslFile(link, StoredProcTask(w));
+                w.Answer("No", "OK");
+                w.OnDialog = dialog => { ChooseFile(dialog, link); File.Delete(link); };
+                w.C<Button>("btnProc_Download").PerformClick();
+                w.WaitFor(() => w.Messages.Count == 5);
+                Assert.Equal("File not found !!", w.Messages[4]);
+                Assert.True(w.C<TabControl>("tbcMain").Enabled);
+                new TaskDBS().ProcTaskToTslFile(link, StoredProcTask(w));
+                w.Answer("No", "OK", "OK");
+                w.OnDialog = dialog => ChooseFile(dialog, link);
+                w.C<Button>("btnProc_Download").PerformClick();
+                w.WaitFor(() => w.Messages.Count > 6);
+                Assert.Equal(new[] { "Download Completed !!" }, w.Messages.Skip(6));
             }
+        }
+
+        /// <summary>
+        /// Types the path into the file dialog's name box and opens it.
+        /// </summary>
+        private static void ChooseFile(Form dialog, string file)
+        {
+            List<Control> controls = new List<Control> { dialog };
+            for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
+            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
         }
 
         [Fact]
