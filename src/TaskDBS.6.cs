@@ -474,10 +474,10 @@ namespace WinTaskGen_Advenced_v5
                                 if (PtNumber > 0 && PtNumber - 1 < ProcTask.Macro[idx].Info.Count)
                                 {
                                     // When the target is itself a label, the jump moves past it
-                                    // and any labels that follow it. Then every label before the new target is
-                                    // subtracted. For example, with entries LBL, X, Y, a target of
-                                    // 1 moves to 2, and one label is subtracted, giving line 1,
-                                    // which is X.
+                                    // and any labels that follow it. Then every label before the
+                                    // new target is subtracted. For example, with entries LBL, X,
+                                    // Y, a target of 1 moves to 2, and one label is subtracted,
+                                    // giving line 1, which is X.
                                     while (PtNumber - 1 < ProcTask.Macro[idx].Info.Count && ProcTask.Macro[idx].Info[PtNumber - 1].Command == "LBL")
                                     {
                                         PtNumber++;
