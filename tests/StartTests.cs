@@ -40,9 +40,8 @@ namespace WinTaskGen.Tests
                 System.Threading.ThreadExceptionEventHandler handler = delegate (object sender, System.Threading.ThreadExceptionEventArgs e) { thrown = e.Exception; };
                 Application.ThreadException += handler;
                 frmMain form = new frmMain();
-                form.Show();
-                Application.ThreadException -= handler;
-                running.Kill();
+                try { form.Show(); }
+                finally { Application.ThreadException -= handler; running.Kill(); }
                 Assert.Null(thrown);
                 Assert.True(form.IsDisposed);
             }
