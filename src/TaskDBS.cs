@@ -44,8 +44,8 @@ namespace WinTaskGen_Advenced_v5
 
         public void QueryComm(string dbFile, ref string Settings)
         {
-            string[] strArray = new string[] { "Comport", "Baud", "Parity", "DataBits", "StopBits", "FieNum_1", "FieNum_2", "RecNum_1", "RecNum_2" };
-            string text = "SELECT * FROM COMM WHERE SerNo = 1;";
+            string[] columns = new string[] { "Comport", "Baud", "Parity", "DataBits", "StopBits", "FieNum_1", "FieNum_2", "RecNum_1", "RecNum_2" };
+            string query = "SELECT * FROM COMM WHERE SerNo = 1;";
             Database dbs = new Database();
             // This fallback has five parts, while a row that is read yields nine, so callers must
             // accept both lengths.
@@ -58,16 +58,16 @@ namespace WinTaskGen_Advenced_v5
                     int.Parse(this.dbReader[0].ToString());
                 }
                 this.dbReader.Close();
-                dbs.Query(text, ref this.dbReader);
+                dbs.Query(query, ref this.dbReader);
                 if (this.dbReader.Read())
                 {
                     Settings = "";
-                    // Values are joined with "_" in the order of strArray. UpdateComm splits them
+                    // Values are joined with "_" in the order of columns. UpdateComm splits them
                     // in the same order.
-                    for (int i = 0; i < strArray.Length; i++)
+                    for (int i = 0; i < columns.Length; i++)
                     {
-                        Settings += this.dbReader[strArray[i]].ToString();
-                        if (i != (strArray.Length - 1))
+                        Settings += this.dbReader[columns[i]].ToString();
+                        if (i != (columns.Length - 1))
                         {
                             Settings += "_";
                         }
@@ -80,28 +80,28 @@ namespace WinTaskGen_Advenced_v5
 
         public void UpdateComm(string dbFile, string Settings)
         {
-            string[] strArray = new string[] { "Comport", "Baud", "Parity", "DataBits", "StopBits", "FieNum_1", "FieNum_2", "RecNum_1", "RecNum_2" };
-            // Settings must split into at least nine parts, or strArray2[i] throws. Non-numeric
+            string[] columns = new string[] { "Comport", "Baud", "Parity", "DataBits", "StopBits", "FieNum_1", "FieNum_2", "RecNum_1", "RecNum_2" };
+            // Settings must split into at least nine parts, or values[i] throws. Non-numeric
             // parts are written as 0, and numbers go in unquoted.
-            string[] strArray2 = Settings.Split(new string[] { "_" }, StringSplitOptions.None);
-            string text = "";
+            string[] values = Settings.Split(new string[] { "_" }, StringSplitOptions.None);
+            string query = "";
             Database dbs = new Database();
             if (dbs.OpenDB(dbFile))
             {
-                text = "UPDATE COMM SET ";
-                for (int i = 0; i < strArray.Length; i++)
+                query = "UPDATE COMM SET ";
+                for (int i = 0; i < columns.Length; i++)
                 {
-                    text = text + strArray[i] + " = " + (this.IsNumeric(strArray2[i]) ? strArray2[i] : "0");
-                    if (i != (strArray.Length - 1))
+                    query = query + columns[i] + " = " + (this.IsNumeric(values[i]) ? values[i] : "0");
+                    if (i != (columns.Length - 1))
                     {
-                        text += ", ";
+                        query += ", ";
                     }
                     else
                     {
-                        text += " WHERE SerNo = 1;";
+                        query += " WHERE SerNo = 1;";
                     }
                 }
-                dbs.Execute(text);
+                dbs.Execute(query);
             }
             dbs.CloseDB();
             dbs = null;
@@ -113,12 +113,12 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         public byte[] QueryImage(string dbFile)
         {
-            string text = "SELECT * FROM IMG;";
+            string query = "SELECT * FROM IMG;";
             byte[] buffer = new byte[0];
             Database dbs = new Database();
             if (dbs.OpenDB(dbFile))
             {
-                dbs.Query(text, ref this.dbReader);
+                dbs.Query(query, ref this.dbReader);
                 if (this.dbReader.Read())
                 {
                     buffer = (byte[])this.dbReader["Logo"];
@@ -157,8 +157,7 @@ namespace WinTaskGen_Advenced_v5
         public void UpdateImage(string dbFile, string filename)
         {
             // The logo is always stored as JPEG in the SerNo 1 row.
-            byte[] buffer = ImageToBuffer(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
-            Database dbs = new Database();
+            byte[] buffer = ImageToBuffer(filename, ImageFormat.Jpeg);
             // dbinit swallows open errors, so a bad path shows up as an exception from
             // ExecuteNonQuery.
             this.dbinit(dbFile);
@@ -176,20 +175,18 @@ namespace WinTaskGen_Advenced_v5
                 this.dbRelease();
             }
             command = null;
-            dbs.CloseDB();
-            dbs = null;
         }
 
         private string ByteArrayToStr(byte[] bt)
         {
-            byte[] bytes = System.Text.Encoding.Convert(System.Text.Encoding.Default, System.Text.Encoding.Unicode, bt);
-            return System.Text.Encoding.Unicode.GetString(bytes);
+            byte[] bytes = Encoding.Convert(Encoding.Default, Encoding.Unicode, bt);
+            return Encoding.Unicode.GetString(bytes);
         }
 
         private byte[] StrToByteArray(string str)
         {
-            byte[] bytes = System.Text.Encoding.Unicode.GetBytes(str);
-            return System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.Default, bytes);
+            byte[] bytes = Encoding.Unicode.GetBytes(str);
+            return Encoding.Convert(Encoding.Unicode, Encoding.Default, bytes);
         }
 
         /// <summary>
@@ -198,12 +195,12 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         private byte BinaryToByte(byte[] Arr8)
         {
-            byte num = 0;
+            byte value = 0;
             for (int i = 0; i < 8; i++)
             {
-                num += (byte)(Arr8[i] * Math.Pow((double)2, (double)i));
+                value += (byte)(Arr8[i] * Math.Pow(2, i));
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -212,14 +209,14 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         private void ByteToBinary(byte xByte, ref byte[] OutByte)
         {
-            byte num = xByte;
-            byte num2 = 0;
+            byte rest = xByte;
+            byte bit = 0;
             OutByte = new byte[8];
             for (int i = 0; i < 8; i++)
             {
-                num2 = (byte)(num % 2);
-                num = (byte)((num - num2) / 2);
-                OutByte[i] = num2;
+                bit = (byte)(rest % 2);
+                rest = (byte)((rest - bit) / 2);
+                OutByte[i] = bit;
             }
         }
 
@@ -228,8 +225,8 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         private bool IsNumeric(object Expression)
         {
-            double num;
-            return double.TryParse(Convert.ToString(Expression), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out num);
+            double value;
+            return double.TryParse(Convert.ToString(Expression), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out value);
         }
 
         /// <summary>
@@ -240,8 +237,8 @@ namespace WinTaskGen_Advenced_v5
         {
             try
             {
-                double num2 = Convert.ToDouble(number);
-                return (Convert.ToInt32(number) == num2);
+                double value = Convert.ToDouble(number);
+                return (Convert.ToInt32(number) == value);
             }
             catch
             {
@@ -281,21 +278,21 @@ namespace WinTaskGen_Advenced_v5
         public int HasFreeTaskExist(string dbFile, string TaskName)
         {
             Database dbs = new Database();
-            int num = -1;
-            string text = "";
+            int serNo = -1;
+            string query = "";
             if (dbs.OpenDB(dbFile))
             {
-                text = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "';";
-                dbs.Query(text, ref this.dbReader);
+                query = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "';";
+                dbs.Query(query, ref this.dbReader);
                 if (this.dbReader.Read())
                 {
-                    num = int.Parse(this.dbReader["SerNo"].ToString());
+                    serNo = int.Parse(this.dbReader["SerNo"].ToString());
                 }
                 this.dbReader.Close();
             }
             dbs.CloseDB();
             dbs = null;
-            return num;
+            return serNo;
         }
 
         /// <summary>
@@ -303,82 +300,81 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         public void QueryFreeTasks(string dbFile, ref List<_FreeTask> FreeTasks)
         {
-            string text = "SELECT * FROM FREETASK ORDER BY SerNo;";
+            string query = "SELECT * FROM FREETASK ORDER BY SerNo;";
             Database dbs = new Database();
             if (dbs.OpenDB(dbFile))
             {
-                dbs.Query(text, ref this.dbReader);
+                dbs.Query(query, ref this.dbReader);
                 do
                 {
                     while (this.dbReader.Read())
                     {
-                        _FreeTask item = new _FreeTask();
-                        item.Initialize();
-                        item.SerNo = int.Parse(this.dbReader["SerNo"].ToString());
-                        item.Name = this.dbReader["ProjName"].ToString();
+                        _FreeTask task = new _FreeTask();
+                        task.Initialize();
+                        task.SerNo = int.Parse(this.dbReader["SerNo"].ToString());
+                        task.Name = this.dbReader["ProjName"].ToString();
                         // DateTime.Parse uses the current culture, like the culture-dependent text
                         // written into AccessTime.
-                        item.AccessTime = DateTime.Parse(this.dbReader["AccessTime"].ToString());
+                        task.AccessTime = DateTime.Parse(this.dbReader["AccessTime"].ToString());
                         if (!Convert.IsDBNull(this.dbReader["TaskInfo"]))
                         {
                             byte[] bt = (byte[])this.dbReader["TaskInfo"];
-                            string str2 = "";
-                            str2 = this.ByteArrayToStr(bt);
+                            string text = "";
+                            text = this.ByteArrayToStr(bt);
                             // ChangeFreeTask stores 70 characters plus CRLF per field, so only
                             // text whose length is a multiple of 72 is parsed. Anything else
                             // leaves Info empty, but the task itself is still added.
-                            if ((str2 != "") && ((str2.Length % 72) == 0))
+                            if ((text != "") && ((text.Length % 72) == 0))
                             {
                                 // Splitting on both '\r' and '\n' yields an empty entry between
                                 // each pair. The blank check below drops those entries.
-                                string[] strArray = str2.Split(new char[] { '\r', '\n' });
-                                for (int i = 0; i < strArray.Length; i++)
+                                string[] lines = text.Split(new char[] { '\r', '\n' });
+                                for (int i = 0; i < lines.Length; i++)
                                 {
-                                    if (strArray[i].Trim().Length != 0)
+                                    if (lines[i].Trim().Length != 0)
                                     {
-                                        _FreeTaskInfo info2 = new _FreeTaskInfo();
+                                        _FreeTaskInfo field = new _FreeTaskInfo();
                                         // Offsets follow the 70-character layout written by
                                         // ChangeFreeTask: type at 9, Min at 11, Max at 14, prompt
-                                        // at 17 (0x11), check/edit at 34 (0x22) and store flag at
-                                        // 67 (0x43).
-                                        info2.Name = strArray[i].Substring(0, 8).Trim();
-                                        string str3 = strArray[i].Substring(9, 1);
-                                        switch (str3)
+                                        // at 17, check/edit at 34 and store flag at 67.
+                                        field.Name = lines[i].Substring(0, 8).Trim();
+                                        string letter = lines[i].Substring(9, 1);
+                                        switch (letter)
                                         {
                                             case "K":
-                                                info2.InputMode = 0;
+                                                field.InputMode = 0;
                                                 break;
 
                                             case "S":
-                                                info2.InputMode = 1;
+                                                field.InputMode = 1;
                                                 break;
 
                                             case "B":
-                                                info2.InputMode = 2;
+                                                field.InputMode = 2;
                                                 break;
 
                                             // "A" (modes 3..5) is told apart below, once Min and
                                             // the check/edit text are read.
                                             default:
-                                                info2.InputMode = 0;
+                                                field.InputMode = 0;
                                                 break;
                                         }
-                                        info2.Min = int.Parse(strArray[i].Substring(11, 2));
-                                        info2.Max = int.Parse(strArray[i].Substring(14, 2));
-                                        info2.Prompt = strArray[i].Substring(0x11, 0x10).Trim();
-                                        info2.DataCheckEditing = strArray[i].Substring(0x22, 0x20).Trim();
+                                        field.Min = int.Parse(lines[i].Substring(11, 2));
+                                        field.Max = int.Parse(lines[i].Substring(14, 2));
+                                        field.Prompt = lines[i].Substring(17, 16).Trim();
+                                        field.DataCheckEditing = lines[i].Substring(34, 32).Trim();
                                         // As FreeTaskFromFile: "A" is Long Time (3) when Min is 16,
                                         // else Short Time (4); Format Time (5) holds '\u0018'.
-                                        if (str3 == "A") info2.InputMode = (byte)(info2.DataCheckEditing.IndexOf('\u0018') >= 0 ? 5 : (info2.Min == 0x10 ? 3 : 4));
-                                        str3 = strArray[i].Substring(0x43, 1);
-                                        info2.Store = str3 == "Y";
-                                        if (strArray[i].Substring(0x45, 1) == "Y") item.Looping = item.Info.Count;
-                                        item.Info.Add(info2);
+                                        if (letter == "A") field.InputMode = (byte)(field.DataCheckEditing.IndexOf('\u0018') >= 0 ? 5 : (field.Min == 16 ? 3 : 4));
+                                        letter = lines[i].Substring(67, 1);
+                                        field.Store = letter == "Y";
+                                        if (lines[i].Substring(69, 1) == "Y") task.Looping = task.Info.Count;
+                                        task.Info.Add(field);
                                     }
                                 }
                             }
                         }
-                        FreeTasks.Add(item);
+                        FreeTasks.Add(task);
                     }
                 }
                 while (this.dbReader.NextResult());
@@ -408,21 +404,21 @@ namespace WinTaskGen_Advenced_v5
         {
             OleDbCommand command = new OleDbCommand();
             Database dbs = new Database();
-            int num = 0;
-            string text5 = "";
+            int result = 0;
+            string query = "";
             byte[] buffer = new byte[0];
             if (dbs.OpenDB(dbFile))
             {
-                text5 = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "';";
-                dbs.Query(text5, ref this.dbReader);
+                query = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "';";
+                dbs.Query(query, ref this.dbReader);
                 if (this.dbReader.Read())
                 {
-                    num = -1;
+                    result = -1;
                 }
                 this.dbReader.Close();
             }
             dbs.CloseDB();
-            if (num == 0)
+            if (result == 0)
             {
                 this.dbinit(dbFile);
                 command.Connection = this.cnn;
@@ -440,26 +436,26 @@ namespace WinTaskGen_Advenced_v5
                     this.dbRelease();
                 }
                 command = null;
-                if (num == 0)
+                if (result == 0)
                 {
-                    num = -2;
+                    result = -2;
                 }
                 // The insert returns no key, so the row is looked up again by its name, which the
                 // check above kept unique.
                 if (dbs.OpenDB(dbFile))
                 {
-                    text5 = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "';";
-                    dbs.Query(text5, ref this.dbReader);
+                    query = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "';";
+                    dbs.Query(query, ref this.dbReader);
                     if (this.dbReader.Read())
                     {
-                        num = int.Parse(this.dbReader[0].ToString());
+                        result = int.Parse(this.dbReader[0].ToString());
                     }
                     this.dbReader.Close();
                 }
                 dbs.CloseDB();
             }
             dbs = null;
-            return num;
+            return result;
         }
 
         public void ChangeFreeTask(string dbFile, ref _FreeTask FreeTask)
@@ -473,22 +469,22 @@ namespace WinTaskGen_Advenced_v5
                 // (8+1+1+1+2+1+2+1+16+1+32+1+1+1+1 = 70). Name, Prompt and DataCheckEditing must
                 // not be longer than 8, 16 and 32 characters, or new string throws on a negative
                 // count.
-                string str2 = new string(' ', 8 - FreeTask.Info[i].Name.Length);
-                string str3 = FreeTask.Info[i].Name + str2 + " ";
-                str3 = str3 + this.InputType[FreeTask.Info[i].InputMode] + " ";
+                string padding = new string(' ', 8 - FreeTask.Info[i].Name.Length);
+                string record = FreeTask.Info[i].Name + padding + " ";
+                record = record + this.InputType[FreeTask.Info[i].InputMode] + " ";
                 // Min and Max must stay within 0..99. "00" pads them to two digits, but a larger
                 // value widens the record and shifts every later column.
-                str3 = str3 + FreeTask.Info[i].Min.ToString("00") + " ";
-                str3 = str3 + FreeTask.Info[i].Max.ToString("00") + " ";
-                str2 = new string(' ', 0x10 - FreeTask.Info[i].Prompt.Length);
-                str3 = str3 + FreeTask.Info[i].Prompt + str2 + " ";
-                str2 = new string(' ', 0x20 - FreeTask.Info[i].DataCheckEditing.Length);
-                str3 = str3 + FreeTask.Info[i].DataCheckEditing + str2 + " ";
-                str3 = str3 + (FreeTask.Info[i].Store ? "Y" : "N") + " ";
+                record = record + FreeTask.Info[i].Min.ToString("00") + " ";
+                record = record + FreeTask.Info[i].Max.ToString("00") + " ";
+                padding = new string(' ', 16 - FreeTask.Info[i].Prompt.Length);
+                record = record + FreeTask.Info[i].Prompt + padding + " ";
+                padding = new string(' ', 32 - FreeTask.Info[i].DataCheckEditing.Length);
+                record = record + FreeTask.Info[i].DataCheckEditing + padding + " ";
+                record = record + (FreeTask.Info[i].Store ? "Y" : "N") + " ";
                 // Only the record whose index equals Looping gets "Y" in column 69. All others end
                 // with a space, so the length stays 70.
-                str3 = str3 + ((i == FreeTask.Looping) ? "Y" : " ");
-                text = text + str3 + "\r\n";
+                record = record + ((i == FreeTask.Looping) ? "Y" : " ");
+                text = text + record + "\r\n";
             }
             // The text is stored in the system ANSI code page. QueryFreeTasks decodes it with the
             // same page, so column offsets count characters after decoding.
@@ -520,19 +516,18 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         public bool DeleteFreeTask(string dbFile, int SerNo)
         {
-            OleDbCommand command = new OleDbCommand();
             Database dbs = new Database();
-            bool flag = false;
+            bool deleted = false;
             string query = "";
             if (dbs.OpenDB(dbFile))
             {
                 query = "DELETE * FROM FREETASK WHERE SerNo = " + SerNo.ToString() + ";";
                 dbs.Execute(query);
-                flag = true;
+                deleted = true;
             }
             dbs.CloseDB();
             dbs = null;
-            return flag;
+            return deleted;
         }
 
         /// <summary>
@@ -541,7 +536,7 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         public string FreeTaskFromFile(string tsfFile, ref _FreeTask FreeTask)
         {
-            string str = "KSBA";
+            string modeLetters = "KSBA";
             int index = -1;
             FreeTask.Initialize();
             FreeTask.Info.Clear();
@@ -550,87 +545,86 @@ namespace WinTaskGen_Advenced_v5
                 return "Specified free task file does not exist !!";
             }
             StreamReader reader = new StreamReader(tsfFile, Encoding.Default);
-            FileInfo info = new FileInfo(tsfFile);
-            List<string> list = new List<string>();
-            string str2 = info.Name;
-            string item = "";
-            info = null;
+            FileInfo fileInfo = new FileInfo(tsfFile);
+            List<string> lines = new List<string>();
+            string taskName = fileInfo.Name;
+            string line = "";
+            fileInfo = null;
             // Checking index > 0 keeps a name like ".tsf" whole instead of leaving it empty.
-            index = str2.LastIndexOf(".");
+            index = taskName.LastIndexOf(".");
             if (index > 0)
             {
-                str2 = str2.Substring(0, index);
+                taskName = taskName.Substring(0, index);
             }
             FreeTask.AccessTime = DateTime.Now;
-            FreeTask.Name = str2;
-            for (item = reader.ReadLine(); item != null; item = reader.ReadLine())
+            FreeTask.Name = taskName;
+            for (line = reader.ReadLine(); line != null; line = reader.ReadLine())
             {
-                if (item.Trim() != "")
+                if (line.Trim() != "")
                 {
-                    list.Add(item);
+                    lines.Add(line);
                 }
             }
             reader.Close();
             reader = null;
-            if (list.Count > 0)
+            if (lines.Count > 0)
             {
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < lines.Count; i++)
                 {
                     index = -1;
                     // The line is trimmed before slicing, so leading whitespace moves every column
                     // left. It is then cut or padded to exactly 70 characters, which keeps each
                     // Substring below in range.
-                    item = list[i].Trim();
-                    if (item.Length > 70)
+                    line = lines[i].Trim();
+                    if (line.Length > 70)
                     {
-                        item = item.Substring(0, 70);
+                        line = line.Substring(0, 70);
                     }
-                    if (item.Length < 70)
+                    if (line.Length < 70)
                     {
-                        item = item + new string(' ', 70 - item.Length);
+                        line = line + new string(' ', 70 - line.Length);
                     }
-                    if (item.Substring(0, 8).Trim() != "")
+                    if (line.Substring(0, 8).Trim() != "")
                     {
-                        _FreeTaskInfo info2 = new _FreeTaskInfo();
-                        string str3 = item.Substring(0, 8).Trim();
+                        _FreeTaskInfo field = new _FreeTaskInfo();
+                        string fieldName = line.Substring(0, 8).Trim();
                         // Inner spaces are removed as well, so "AB CD" becomes "ABCD".
-                        str3 = str3.Replace(" ", "");
-                        info2.Name = str3;
-                        // These are the defaults when the column is not numeric: Min 1, Max 64
-                        // (0x40).
-                        info2.Min = 1;
-                        if (this.IsNumeric(item.Substring(11, 2)))
+                        fieldName = fieldName.Replace(" ", "");
+                        field.Name = fieldName;
+                        // These are the defaults when the column is not numeric: Min 1, Max 64.
+                        field.Min = 1;
+                        if (this.IsNumeric(line.Substring(11, 2)))
                         {
-                            info2.Min = int.Parse(item.Substring(11, 2));
+                            field.Min = int.Parse(line.Substring(11, 2));
                         }
-                        info2.Max = 0x40;
-                        if (this.IsNumeric(item.Substring(14, 2)))
+                        field.Max = 64;
+                        if (this.IsNumeric(line.Substring(14, 2)))
                         {
-                            info2.Max = int.Parse(item.Substring(14, 2));
+                            field.Max = int.Parse(line.Substring(14, 2));
                         }
                         // "KSBA" gives K=0, S=1, B=2 and A=3. An unknown letter or a space gives
                         // -1 and falls back to 2. An "A" field stays 3 only when Min is 16;
                         // otherwise it becomes 4.
-                        index = str.IndexOf(item.Substring(9, 1));
+                        index = modeLetters.IndexOf(line.Substring(9, 1));
                         if ((index < 0) || (index > 4))
                         {
                             index = 2;
                         }
-                        else if ((index == 3) && (info2.Min != 0x10))
+                        else if ((index == 3) && (field.Min != 16))
                         {
                             index = 4;
                         }
-                        info2.InputMode = (byte)index;
-                        info2.Prompt = item.Substring(0x11, 0x10).Trim();
-                        info2.DataCheckEditing = item.Substring(0x22, 0x20).Trim();
-                        info2.Store = item.Substring(0x43, 1) == "Y";
-                        if (item.Substring(0x45, 1) == "Y")
+                        field.InputMode = (byte)index;
+                        field.Prompt = line.Substring(17, 16).Trim();
+                        field.DataCheckEditing = line.Substring(34, 32).Trim();
+                        field.Store = line.Substring(67, 1) == "Y";
+                        if (line.Substring(69, 1) == "Y")
                         {
                             // Looping takes i, the position among the non-blank lines of the file,
                             // including lines dropped above for a blank name.
                             FreeTask.Looping = i;
                         }
-                        FreeTask.Info.Add(info2);
+                        FreeTask.Info.Add(field);
                     }
                 }
                 return "";
@@ -640,27 +634,27 @@ namespace WinTaskGen_Advenced_v5
 
         public void FreeTaskToProcedureTask(string barcode, string Preamble, string Postamble, _FreeTask FreeTask, ref _ProcTask m_ProcTask, int Jump, int scrNum)
         {
-            string str = FreeTask.Name.Trim();
-            if (str.Length > 8)
+            string formName = FreeTask.Name.Trim();
+            if (formName.Length > 8)
             {
-                str = str.Substring(0, 8);
+                formName = formName.Substring(0, 8);
             }
             m_ProcTask.Initialize();
             this.AnalysisBarcode(barcode, ref m_ProcTask.Barcode);
             m_ProcTask.Barcode.Preamble = Preamble;
             m_ProcTask.Barcode.Postamble = Postamble;
-            _Variable item = new _Variable("KEYCODE", _VariableType.Character, 1, 0, "");
-            m_ProcTask.Variable.Add(item);
+            _Variable keyCode = new _Variable("KEYCODE", _VariableType.Character, 1, 0, "");
+            m_ProcTask.Variable.Add(keyCode);
             for (int i = 0; i < FreeTask.Info.Count; i++)
             {
                 // Variables are numbered from V1 in field order. The macro below uses the same
                 // names, so both must follow the same numbering.
-                _Variable variable2 = new _Variable("V" + (i + 1).ToString(), _VariableType.Character, FreeTask.Info[i].Max, 0, "");
-                m_ProcTask.Variable.Add(variable2);
+                _Variable variable = new _Variable("V" + (i + 1).ToString(), _VariableType.Character, FreeTask.Info[i].Max, 0, "");
+                m_ProcTask.Variable.Add(variable);
             }
             _Form form = new _Form();
             form.Initialize();
-            form.Name = str;
+            form.Name = formName;
             form.Type = _FormType.Data;
             form.MaxRecords = 0;
             m_ProcTask.Form.Add(form);
@@ -682,21 +676,21 @@ namespace WinTaskGen_Advenced_v5
                 field.DataCheckEditing = FreeTask.Info[j].DataCheckEditing;
                 m_ProcTask.Form[0].Fields.Add(field);
             }
-            _ProceInfo info2 = new _ProceInfo();
-            info2.Initialize();
-            info2.Name = "FREETASK";
-            info2.Type = _ProcedureType.Procedure2;
-            info2.Prompting = "";
-            info2.UDF = 1;
-            m_ProcTask.Procedure.Add(info2);
-            string[] strArray = new string[] { "LST", "MAC", "LOP" };
+            _ProceInfo procedure = new _ProceInfo();
+            procedure.Initialize();
+            procedure.Name = "FREETASK";
+            procedure.Type = _ProcedureType.Procedure2;
+            procedure.Prompting = "";
+            procedure.UDF = 1;
+            m_ProcTask.Procedure.Add(procedure);
+            string[] commands = new string[] { "LST", "MAC", "LOP" };
             for (int k = 0; k < 3; k++)
             {
-                _ProceTaskInfo info3 = new _ProceTaskInfo();
-                info3.Command = strArray[k];
+                _ProceTaskInfo step = new _ProceTaskInfo();
+                step.Command = commands[k];
                 // The MAC step's parameter must equal the name passed to macro.Initialize below.
-                info3.Parameter = (k == 1) ? "MACFREE" : "";
-                m_ProcTask.Procedure[0].Info.Add(info3);
+                step.Parameter = (k == 1) ? "MACFREE" : "";
+                m_ProcTask.Procedure[0].Info.Add(step);
             }
             _Macro macro = new _Macro();
             macro.Initialize("MACFREE");
@@ -739,7 +733,7 @@ namespace WinTaskGen_Advenced_v5
                 macro.Add("CMP", "KEYCODE", (scrNum == 4) ? "\"S\"" : "\"E\"");
                 // Jump*4+2 follows the layout above: one leading MOV, then four entries per field.
                 // Jump = 2 gives 10.
-                macro.Add("JMP", "EQ", (((Jump * 4) + 2)).ToString());
+                macro.Add("JMP", "EQ", ((Jump * 4) + 2).ToString());
                 // Count is read before this entry is added. Five entries come before it in this
                 // block (MSG, MOV, INX, CMP, JMP), so adding or removing one here shifts the
                 // target.
@@ -752,30 +746,29 @@ namespace WinTaskGen_Advenced_v5
         public void FreeTaskToTsfFile(string tsfFile, _FreeTask FreeTask)
         {
             StreamWriter writer = new StreamWriter(tsfFile, false, Encoding.Default);
-            // The index is InputMode. Modes 3, 4 and 5 are all written as "A", and
+            // InputType is indexed by InputMode. Modes 3, 4 and 5 are all written as "A", and
             // FreeTaskFromFile tells 3 from 4 by Min.
-            string[] strArray = new string[] { "K", "S", "B", "A", "A", "A" };
             for (int i = 0; i < FreeTask.Info.Count; i++)
             {
-                string str2 = new string(' ', 8 - FreeTask.Info[i].Name.Length);
-                string str3 = FreeTask.Info[i].Name + str2 + " ";
-                string str4 = FreeTask.Info[i].DataCheckEditing;
+                string padding = new string(' ', 8 - FreeTask.Info[i].Name.Length);
+                string record = FreeTask.Info[i].Name + padding + " ";
+                string checkEditing = FreeTask.Info[i].DataCheckEditing;
                 // "(Space)" and "(None)" are replaced before padding, so the 32-character limit
                 // applies to the replaced text.
-                str4 = str4.Replace("(Space)", " ");
-                str4 = str4.Replace("(None)", "");
-                str3 = str3 + strArray[FreeTask.Info[i].InputMode] + " ";
-                str3 = str3 + FreeTask.Info[i].Min.ToString("00") + " ";
-                str3 = str3 + FreeTask.Info[i].Max.ToString("00") + " ";
-                str2 = new string(' ', 0x10 - FreeTask.Info[i].Prompt.Length);
-                str3 = str3 + FreeTask.Info[i].Prompt + str2 + " ";
-                str2 = new string(' ', 0x20 - str4.Length);
-                str3 = str3 + str4 + str2 + " ";
-                str3 = str3 + (FreeTask.Info[i].Store ? "Y" : "N") + " ";
-                str3 = str3 + ((FreeTask.Looping == i) ? "Y" : " ");
+                checkEditing = checkEditing.Replace("(Space)", " ");
+                checkEditing = checkEditing.Replace("(None)", "");
+                record = record + this.InputType[FreeTask.Info[i].InputMode] + " ";
+                record = record + FreeTask.Info[i].Min.ToString("00") + " ";
+                record = record + FreeTask.Info[i].Max.ToString("00") + " ";
+                padding = new string(' ', 16 - FreeTask.Info[i].Prompt.Length);
+                record = record + FreeTask.Info[i].Prompt + padding + " ";
+                padding = new string(' ', 32 - checkEditing.Length);
+                record = record + checkEditing + padding + " ";
+                record = record + (FreeTask.Info[i].Store ? "Y" : "N") + " ";
+                record = record + ((FreeTask.Looping == i) ? "Y" : " ");
                 // WriteLine appends CRLF after the 70 columns that FreeTaskFromFile reads back
                 // with the same encoding.
-                writer.WriteLine(str3);
+                writer.WriteLine(record);
             }
             writer.Close();
             writer = null;
@@ -787,40 +780,39 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         public int ChangeFreeTaskName(string dbFile, string TaskName, DateTime AccessTime, int SerNo)
         {
-            OleDbCommand command = new OleDbCommand();
             Database dbs = new Database();
-            int num = 0;
-            string text = "";
-            string text2 = AccessTime.ToString("yyyy/MM/dd HH:mm:ss");
+            int result = 0;
+            string query = "";
+            string accessTime = AccessTime.ToString("yyyy/MM/dd HH:mm:ss");
             if (dbs.OpenDB(dbFile))
             {
-                text = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "' AND SerNo <> " + SerNo.ToString() + ";";
-                dbs.Query(text, ref this.dbReader);
+                query = "SELECT * FROM FREETASK WHERE ProjName = '" + EscapeSql(TaskName) + "' AND SerNo <> " + SerNo.ToString() + ";";
+                dbs.Query(query, ref this.dbReader);
                 if (this.dbReader.Read())
                 {
-                    num = -1;
+                    result = -1;
                 }
                 this.dbReader.Close();
             }
             dbs.CloseDB();
-            if ((num == 0) && dbs.OpenDB(dbFile))
+            if ((result == 0) && dbs.OpenDB(dbFile))
             {
-                text = "SELECT * FROM FREETASK WHERE SerNo = " + SerNo.ToString() + ";";
-                dbs.Query(text, ref this.dbReader);
+                query = "SELECT * FROM FREETASK WHERE SerNo = " + SerNo.ToString() + ";";
+                dbs.Query(query, ref this.dbReader);
                 if (this.dbReader.Read())
                 {
-                    text = "UPDATE FREETASK SET ProjName = '" + EscapeSql(TaskName) + "',AccessTime = '" + text2 + "' WHERE SerNo = " + SerNo.ToString() + ";";
-                    dbs.Execute(text);
+                    query = "UPDATE FREETASK SET ProjName = '" + EscapeSql(TaskName) + "',AccessTime = '" + accessTime + "' WHERE SerNo = " + SerNo.ToString() + ";";
+                    dbs.Execute(query);
                 }
                 else
                 {
-                    num = -2;
+                    result = -2;
                 }
                 this.dbReader.Close();
             }
             dbs.CloseDB();
             dbs = null;
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -830,23 +822,22 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         public void AnalysisFreeTask(_FreeTask FreeTask, ref List<string> Error)
         {
-            int num = 0;
+            int timeFields = 0;
             Error = new List<string>();
-            Error.Clear();
             if (FreeTask.Info.Count > 0)
             {
                 for (int i = 0; i < FreeTask.Info.Count; i++)
                 {
                     if ((FreeTask.Info[i].InputMode == 3) || (FreeTask.Info[i].InputMode == 4))
                     {
-                        num++;
+                        timeFields++;
                         if (FreeTask.Info.Count == 1)
                         {
                             Error.Add("Time type field can not exist alone !!\r\n");
                         }
                     }
                 }
-                if (num > 1)
+                if (timeFields > 1)
                 {
                     Error.Add("Time type field can only be set once !!\r\n");
                 }
@@ -863,13 +854,13 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         private string ConvertTSK(List<string> lines, ref _ProcTask ProcTask)
         {
-            bool b = false;
-            string str = "";
+            bool failed = false;
+            string name = "";
             string result = "";
             string fileName = "";
             string Line = "";
-            string[] strArray;
-            byte num = 0;
+            string[] parts;
+            byte section = 0;
             for (int i = 0; i < lines.Count; i++)
             {
                 Line = lines[i];
@@ -885,72 +876,72 @@ namespace WinTaskGen_Advenced_v5
                         switch (Line.ToUpper().Trim())
                         {
                             case "###TASKFILE":
-                                num = 1;
+                                section = 1;
                                 break;
 
                             case "###VARIABLE":
-                                num = 2;
+                                section = 2;
                                 break;
 
                             case "###DATAFORM":
-                                num = 3;
+                                section = 3;
                                 break;
 
                             case "###FORMFILE":
-                                num = 4;
+                                section = 4;
                                 break;
 
                             case "###PROCDURE":
-                                num = 5;
+                                section = 5;
                                 break;
 
                             case "###PROCFILE":
-                                num = 6;
+                                section = 6;
                                 break;
 
                             case "###MACFILE":
-                                num = 7;
+                                section = 7;
                                 break;
 
                             case "###ENDTASK":
-                                num = 99;
+                                section = 99;
                                 break;
                         }
                     }
                     else
                     {
                         int index;
-                        switch (Convert.ToInt32(num))
+                        switch (section)
                         {
                             case 1:
                                 char[] separator = new char[] { ':' };
                                 // Only the text between the first and second colon is taken as the
                                 // value. A Preamble or Postamble line needs a colon, or
-                                // strArray[1] throws.
-                                strArray = Line.Split(separator);
-                                if (strArray[0].Trim() == "Preamble")
+                                // parts[1] throws.
+                                parts = Line.Split(separator);
+                                if (parts[0].Trim() == "Preamble")
                                 {
-                                    ProcTask.Barcode.Preamble = strArray[1].Trim();
+                                    ProcTask.Barcode.Preamble = parts[1].Trim();
                                 }
                                 else
                                 {
-                                    if (strArray[0].Trim() == "Postamble")
+                                    if (parts[0].Trim() == "Postamble")
                                     {
-                                        ProcTask.Barcode.Postamble = strArray[1].Trim();
+                                        ProcTask.Barcode.Postamble = parts[1].Trim();
                                     }
                                     else
                                     {
-                                        b = !AnalysisBarcode(Line, ref ProcTask.Barcode);
+                                        failed = !AnalysisBarcode(Line, ref ProcTask.Barcode);
                                     }
                                 }
                                 break;
 
                             case 2:
-                                b = !this.AnalysisVariable(Line, ref ProcTask);
+                                failed = !this.AnalysisVariable(Line, ref ProcTask);
                                 break;
 
                             case 3:
-                                b = !this.AnalysisDataForm(Line, ref ProcTask);
+                                failed = !this.AnalysisDataForm(Line, ref ProcTask);
                                 break;
 
                             case 4:
@@ -961,16 +952,16 @@ namespace WinTaskGen_Advenced_v5
                                 if ((fileName.Length > 3) && (fileName.Substring(fileName.Length - 3, 3) == "TSF"))
                                 {
                                     index = Line.LastIndexOf('.');
-                                    str = Line.Substring(0, index);
+                                    name = Line.Substring(0, index);
                                 }
                                 else
                                 {
-                                    AnalysisFormFile(str, Line, ref ProcTask);
+                                    AnalysisFormFile(name, Line, ref ProcTask);
                                 }
                                 break;
 
                             case 5:
-                                b = !this.AnalysisProcedure(Line, ref ProcTask);
+                                failed = !this.AnalysisProcedure(Line, ref ProcTask);
                                 break;
 
                             case 6:
@@ -978,11 +969,11 @@ namespace WinTaskGen_Advenced_v5
                                 if ((fileName.Length > 3) && (fileName.Substring(fileName.Length - 3, 3) == "TSP"))
                                 {
                                     index = Line.LastIndexOf('.');
-                                    str = Line.Substring(0, index);
+                                    name = Line.Substring(0, index);
                                 }
                                 else
                                 {
-                                    b = !AnalysisProcedureFile(str, Line, ref ProcTask);
+                                    failed = !AnalysisProcedureFile(name, Line, ref ProcTask);
                                 }
                                 break;
 
@@ -993,20 +984,20 @@ namespace WinTaskGen_Advenced_v5
                                 if ((fileName.Length > 3) && (fileName.Substring(fileName.Length - 3, 3) == "MAC"))
                                 {
                                     index = Line.LastIndexOf('.');
-                                    str = Line.Substring(0, index);
+                                    name = Line.Substring(0, index);
                                     _Macro macro = new _Macro();
-                                    macro.Initialize(str);
+                                    macro.Initialize(name);
                                     ProcTask.Macro.Add(macro);
                                 }
                                 else
                                 {
-                                    b = !AnalysisMacro(str, Line, ref ProcTask);
+                                    failed = !AnalysisMacro(name, Line, ref ProcTask);
                                 }
                                 break;
                         }
                     }
                 }
-                if (b)
+                if (failed)
                 {
                     result = "Line " + (i + 1).ToString() + " : " + Line;
                     break;
