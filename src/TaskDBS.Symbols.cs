@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Odbc; 
-using System.Data.Common;
-using TaskGenNet;
 
 
 namespace WinTaskGen_Advenced_v5
@@ -12,7 +9,7 @@ namespace WinTaskGen_Advenced_v5
 		
 		
 		/// <summary>
-	/// 17. DIV command symbol making
+	/// DIV command symbol making
 	/// </summary>
 	/// <param name="Cmd">Source string array</param>
         	private void MakeSymbol_DIV(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -62,7 +59,7 @@ namespace WinTaskGen_Advenced_v5
       
  
        /// <summary>
-        /// 08. DLF command symbolization
+        /// DLF command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_DLF(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -80,7 +77,7 @@ namespace WinTaskGen_Advenced_v5
         
 
         /// <summary>
-        /// 10. DLY command symbolization
+        /// DLY command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_DLY(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -118,7 +115,7 @@ namespace WinTaskGen_Advenced_v5
         
 
         /// <summary>
-        /// 13. END command symbolization
+        /// END command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         /// <param name="TSL">Command list</param>
@@ -152,7 +149,7 @@ namespace WinTaskGen_Advenced_v5
   
       
        /// <summary>
-        /// 05. EXT command symbolization
+        /// EXT command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_EXT(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -169,7 +166,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 28. GET command symbolization
+        /// GET command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_GET(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -230,7 +227,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 17. GTO command symbolic making
+        /// GTO command symbolic making
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_GTO(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -278,7 +275,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 23. INP command symbolic making
+        /// INP command symbolic making
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_INP(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -325,7 +322,7 @@ namespace WinTaskGen_Advenced_v5
         }
 
         /// <summary>
-        /// 22. INX command symbolic making
+        /// INX command symbolic making
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_INX(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -360,7 +357,7 @@ namespace WinTaskGen_Advenced_v5
       
        
         /// <summary>
-        /// 03. JMP command symbolization
+        /// JMP command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         /// <param name="TSL">Command list</param>
@@ -441,7 +438,7 @@ namespace WinTaskGen_Advenced_v5
         
 
         /// <summary>
-        /// 14. LEN command symbolization
+        /// LEN command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_LEN(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -503,7 +500,7 @@ namespace WinTaskGen_Advenced_v5
  
       
         /// <summary>
-        ///  08. LFT command symbolization
+        ///  LFT command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_LFT(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -547,7 +544,7 @@ namespace WinTaskGen_Advenced_v5
 
  
         /// <summary>
-        /// 02. MOV command symbolization
+        /// MOV command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_MOV(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -788,7 +785,7 @@ namespace WinTaskGen_Advenced_v5
         }
 
         /// <summary>
-        /// 06. MSG command symbolization
+        /// MSG command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_MSG(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -876,7 +873,7 @@ namespace WinTaskGen_Advenced_v5
   
        
         /// <summary>
-        /// 14. MUL command symbolization
+        /// MUL command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_MUL(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -920,7 +917,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 15. NRC command symbolization
+        /// NRC command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_NRC(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -942,7 +939,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 07. PUT command symbolization
+        /// PUT command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_PUT(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1014,7 +1011,7 @@ namespace WinTaskGen_Advenced_v5
         }
       
        /// <summary>
-        /// 16. RCV command symbolization
+        /// RCV command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_RCV(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1062,7 +1059,7 @@ namespace WinTaskGen_Advenced_v5
       
 
         /// <summary>
-        /// 13. RHT command symbolization
+        /// RHT command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_RHT(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1107,7 +1104,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 08. SEK command symbolization
+        /// SEK command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_SEK(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1154,7 +1151,7 @@ namespace WinTaskGen_Advenced_v5
       
         
        /// <summary>
-        /// 05. SEL command symbolization
+        /// SEL command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_SEL(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1187,7 +1184,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 04. SND command symbolization
+        /// SND command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_SND(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1251,7 +1248,7 @@ namespace WinTaskGen_Advenced_v5
       
 
         /// <summary>
-        /// 12. SRH command symbolic making
+        /// SRH command symbolic making
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_SRH(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1319,7 +1316,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 09. STR command symbolization
+        /// STR command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_STR(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
@@ -1389,7 +1386,7 @@ namespace WinTaskGen_Advenced_v5
 
 
         /// <summary>
-        /// 06. SUB command symbolization
+        /// SUB command symbolization
         /// </summary>
         /// <param name="Cmd">Source string array</param>
         private void MakeSymbol_SUB(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
