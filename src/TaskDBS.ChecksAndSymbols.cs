@@ -5,7 +5,7 @@ namespace WinTaskGen_Advenced_v5
 {
 	public partial class TaskDBS
 	{
-		private string Analysis_LEN(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_LEN(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -41,7 +41,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_LFT(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_LFT(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -58,7 +58,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_MOV(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_MOV(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -154,7 +154,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_MSG(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_MSG(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -197,7 +197,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_MUL(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_MUL(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -214,7 +214,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_PUT(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_PUT(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -240,7 +240,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_RCV(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_RCV(_ProcTask ProcTask, ref string[] Operand)
 		{
 			int timeout = 0;
 			if (Operand[0] == "" || Operand[1] == "")
@@ -271,7 +271,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_RHT(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_RHT(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -288,7 +288,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_SEK(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_SEK(_ProcTask ProcTask, ref string[] Operand)
 		{
 			// SEK and SEL take a single operand. Operand2 is cleared so that no stray text reaches
 			// symbol generation.
@@ -304,7 +304,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_SEL(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_SEL(_ProcTask ProcTask, ref string[] Operand)
 		{
 			Operand[1] = "";
 			if (Operand[0] == "")
@@ -318,7 +318,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_SND(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_SND(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -342,7 +342,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_SRH(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_SRH(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -372,7 +372,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_STR(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_STR(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -389,7 +389,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_SUB(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_SUB(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -407,7 +407,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string Analysis_VAL(TaskDBS._ProcTask ProcTask, ref string[] Operand)
+		private string Analysis_VAL(_ProcTask ProcTask, ref string[] Operand)
 		{
 			if (Operand[0] == "" || Operand[1] == "")
 			{
@@ -435,7 +435,7 @@ namespace WinTaskGen_Advenced_v5
 			return "";
 		}
 
-		private string AnalysisMacroCmd(TaskDBS._ProcTask ProcTask, int idxMacro, int idxCmd)
+		private string AnalysisMacroCmd(_ProcTask ProcTask, int idxMacro, int idxCmd)
 		{
 			// Operands are trimmed copies. Any quoting done by the Analysis_ methods changes this
 			// array only, not ProcTask.
@@ -578,7 +578,7 @@ namespace WinTaskGen_Advenced_v5
 			return message;
 		}
 
-		private string AnalysisProcedureCmd(TaskDBS._ProcTask ProcTask, int idxProc, int idxCmd)
+		private string AnalysisProcedureCmd(_ProcTask ProcTask, int idxProc, int idxCmd)
 		{
 			string parameter = ProcTask.Procedure[idxProc].Info[idxCmd].Parameter.Trim();
 			string line = "LINE(" + (idxCmd + 1).ToString() + ") : ";
@@ -635,7 +635,7 @@ namespace WinTaskGen_Advenced_v5
 		/// Error is replaced when null and is always cleared. Procedures are checked before macros,
 		/// so all procedure errors come first in the list.
 		/// </summary>
-		public void AnalysisProcedureTask(TaskDBS._ProcTask ProcTask, ref List<string> Error)
+		public void AnalysisProcedureTask(_ProcTask ProcTask, ref List<string> Error)
 		{
 			string message = "";
 			if (Error == null)
@@ -672,7 +672,7 @@ namespace WinTaskGen_Advenced_v5
 		/// index of the first match is returned, or -1 when there is none. Any other nType always
 		/// gives -1.
 		/// </summary>
-		private int IsVariable(string nStr, byte nType, TaskDBS._ProcTask ProcTask)
+		private int IsVariable(string nStr, byte nType, _ProcTask ProcTask)
 		{
 			for (int i = 0; i < ProcTask.Variable.Count; i++)
 			{
@@ -685,13 +685,13 @@ namespace WinTaskGen_Advenced_v5
 					}
 					break;
 				case 1:
-					if (ProcTask.Variable[i].Type == TaskDBS._VariableType.Character && ProcTask.Variable[i].Name.Trim() == nStr)
+					if (ProcTask.Variable[i].Type == _VariableType.Character && ProcTask.Variable[i].Name.Trim() == nStr)
 					{
 						return i;
 					}
 					break;
 				case 2:
-					if (ProcTask.Variable[i].Type == TaskDBS._VariableType.Numeric && ProcTask.Variable[i].Name.Trim() == nStr)
+					if (ProcTask.Variable[i].Type == _VariableType.Numeric && ProcTask.Variable[i].Name.Trim() == nStr)
 					{
 						return i;
 					}
@@ -706,7 +706,7 @@ namespace WinTaskGen_Advenced_v5
 		/// fields with the same position in different forms therefore give the same number. The
 		/// name comparison is exact, with no trimming.
 		/// </summary>
-		private int IsField(string nStr, TaskDBS._ProcTask ProcTask)
+		private int IsField(string nStr, _ProcTask ProcTask)
 		{
 			for (int i = 0; i < ProcTask.Form.Count; i++)
 			{
@@ -738,7 +738,7 @@ namespace WinTaskGen_Advenced_v5
 			return constant.Count - 1;
 		}
 
-		private int GetJumpPoint(TaskDBS._TslCommand Cmd, List<TaskDBS._TslCommand> TSL, int IDX)
+		private int GetJumpPoint(_TslCommand Cmd, List<_TslCommand> TSL, int IDX)
 		{
 			// Cmd.idx is the script index, and IDX is the position in TSL. The distance counts TSL
 			// entries, not differences of idx values.
@@ -802,7 +802,7 @@ namespace WinTaskGen_Advenced_v5
 		/// <summary>
 		/// Returns the 1-based form index, or -1 when there is none.
 		/// </summary>
-		private int IsTable(string nStr, TaskDBS._ProcTask ProcTask)
+		private int IsTable(string nStr, _ProcTask ProcTask)
 		{
 			for (int i = 0; i < ProcTask.Form.Count; i++)
 			{
@@ -814,7 +814,7 @@ namespace WinTaskGen_Advenced_v5
 			return -1;
 		}
 
-		private void MakeSymbol_ADD(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_ADD(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int varIndex = -1;
@@ -869,7 +869,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[4] = constIndex.ToString("000");
 		}
 
-		private void MakeSymbol_BEP(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_BEP(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int varIndex = -1;
@@ -928,7 +928,7 @@ namespace WinTaskGen_Advenced_v5
 			}
 		}
 
-		private void MakeSymbol_CDV(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_CDV(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int varIndex = -1;
@@ -950,7 +950,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[2] = varIndex.ToString("000");
 		}
 
-		private void MakeSymbol_CKD(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_CKD(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int varIndex = -1;
@@ -970,7 +970,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[2] = varIndex.ToString("000");
 		}
 
-		private void MakeSymbol_CKT(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_CKT(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int varIndex = -1;
@@ -990,7 +990,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[2] = varIndex.ToString("000");
 		}
 
-		private void MakeSymbol_CLL(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_CLL(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int line = 1;
@@ -1011,7 +1011,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[2] = line.ToString("000");
 		}
 
-		private void MakeSymbol_CLS(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_CLS(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			Cmd.Symbol[0] = "033";
 			Cmd.Symbol[1] = "X";
@@ -1020,7 +1020,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[4] = "   ";
 		}
 
-		private void MakeSymbol_CMP(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_CMP(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			string[] operands = new string[2];
 			int varIndex = -1;
@@ -1086,7 +1086,7 @@ namespace WinTaskGen_Advenced_v5
 			Cmd.Symbol[4] = varIndex.ToString("000");
 		}
 
-		private void MakeSymbol_DEL(ref TaskDBS._TslCommand Cmd, ref List<string> constant, TaskDBS._ProcTask ProcTask)
+		private void MakeSymbol_DEL(ref _TslCommand Cmd, ref List<string> constant, _ProcTask ProcTask)
 		{
 			Cmd.Symbol[0] = "034";
 			Cmd.Symbol[1] = "X";

@@ -32,7 +32,7 @@ namespace WinTaskGen_Advenced_v5
                     for (j = 0; j < ProcTask.Macro[l].Info.Count; j++)
                     {
                         _TslCommand st = new _TslCommand();
-                        st.Initilize();
+                        st.Initialize();
                         st.idx = j + 1;
                         st.CmdType = "M";
                         st.Cmd = ProcTask.Macro[l].Info[j].Command.ToString();
@@ -100,7 +100,7 @@ namespace WinTaskGen_Advenced_v5
 						}
 
 						st = new _TslCommand();
-						st.Initilize();
+						st.Initialize();
 						st.Cmd = TslCommand[i].Cmd;
 						st.CmdType = TslCommand[i].CmdType;
 						st.idx = TslCommand[i].idx;
@@ -118,7 +118,7 @@ namespace WinTaskGen_Advenced_v5
 							if (stLabelInfo[k].Lbl.Trim() == TslCommand[i].Operand[1].Trim())
 							{
 								st = new _TslCommand();
-								st.Initilize();
+								st.Initialize();
 								st.Cmd = TslCommand[i].Cmd;
 								st.CmdType = TslCommand[i].CmdType;
 								st.idx = TslCommand[i].idx;
@@ -156,7 +156,7 @@ namespace WinTaskGen_Advenced_v5
 			{
 				_TslCommand st = new _TslCommand();
 
-				st.Initilize();
+				st.Initialize();
 				st.Cmd = TslCommand[i].Cmd;
 				st.CmdType = TslCommand[i].CmdType;
 				st.idx = i + 1;
@@ -177,7 +177,7 @@ namespace WinTaskGen_Advenced_v5
 			{
 				_TslCommand st = new _TslCommand();
 
-				st.Initilize();
+				st.Initialize();
 				st.Cmd = ProcTask.Procedure[ProcNo].Info[i].Command.ToString();
 				st.idx = i + 1;
 				st.CmdType = ProcTask.Procedure[ProcNo].Type.ToString().Substring(0, 1);
@@ -203,7 +203,7 @@ namespace WinTaskGen_Advenced_v5
 				_TslCommand stTslCmd = new _TslCommand();
 				bool bRetn = true;
 
-				stTslCmd.Initilize();
+				stTslCmd.Initialize();
 				stTslCmd.idx = TSL[t].idx;
 				stTslCmd.Cmd = TSL[t].Cmd;
 				stTslCmd.CmdType = TSL[t].CmdType;
@@ -484,7 +484,7 @@ namespace WinTaskGen_Advenced_v5
 		}
 		
 		/// <summary>
-		/// Operand and Symbol are null on a default struct. Call Initilize before use, or any index
+		/// Operand and Symbol are null on a default struct. Call Initialize before use, or any index
 		/// into them throws.
 		/// </summary>
 		private struct _TslCommand
@@ -504,7 +504,7 @@ namespace WinTaskGen_Advenced_v5
 			/// Allocates 2 operands and 5 symbols only when missing, then always blanks them all to
 			/// "".
 			/// </summary>
-			public void Initilize()
+			public void Initialize()
             {
                 if (this.Operand == null) { this.Operand = new string[2]; }
 				if (this.Symbol == null) { this.Symbol = new string[5]; }
@@ -519,12 +519,12 @@ namespace WinTaskGen_Advenced_v5
 		public struct _Variable
 		{
 			public string Name;
-			public TaskDBS._VariableType Type;
+			public _VariableType Type;
 			public int Length;
 			public int Decimal;
 			public string InitValue;
 
-			public _Variable(string name, TaskDBS._VariableType type, int len, int dec, string init)
+			public _Variable(string name, _VariableType type, int len, int dec, string init)
 			{
 				this.Name = name;
 				this.Type = type;

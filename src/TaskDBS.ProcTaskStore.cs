@@ -396,10 +396,10 @@ namespace WinTaskGen_Advenced_v5
             byte[] tableInfo = new byte[0];
             string procText = "";
             bool result = true;
-            string s1 = "";
-            string s2 = "";
-            int idx3 = 0;
-            string s4 = "";
+            string line = "";
+            string padded = "";
+            int offset = 0;
+            string column = "";
             procText += "###TASKFILE\r\n";
             CovertToBarcodeString(ref barcode, ProcTask.Barcode);
             procText += barcode[0] + "\r\n";
@@ -409,28 +409,28 @@ namespace WinTaskGen_Advenced_v5
             procText += "###VARIABLE\r\n";
             for (int idx = 0; idx < ProcTask.Variable.Count; idx++)
             {
-                s1 = (idx + 1).ToString("00") + " ";
+                line = (idx + 1).ToString("00") + " ";
                 // Padding uses new string(' ', width - length), which throws if the text is longer
                 // than the width. Names and parameters must fit in 8 characters, prompts in 16,
                 // init values and data checks in 32, and macro operands in 18.
-                s2 = ProcTask.Variable[idx].Name.Trim() + new string(' ', 8 - ProcTask.Variable[idx].Name.Trim().Length);
-                s1 += s2 + " ";
-                s1 += ProcTask.Variable[idx].Type.ToString().Substring(0, 1) + " ";
-                s1 += ProcTask.Variable[idx].Length.ToString("00") + " ";
-                s1 += ProcTask.Variable[idx].Decimal.ToString("0") + "  ";
-                s2 = ProcTask.Variable[idx].InitValue.Trim() + new string(' ', 32 - ProcTask.Variable[idx].InitValue.Trim().Length);
-                s1 += s2;
-                procText += s1 + "\r\n";
+                padded = ProcTask.Variable[idx].Name.Trim() + new string(' ', 8 - ProcTask.Variable[idx].Name.Trim().Length);
+                line += padded + " ";
+                line += ProcTask.Variable[idx].Type.ToString().Substring(0, 1) + " ";
+                line += ProcTask.Variable[idx].Length.ToString("00") + " ";
+                line += ProcTask.Variable[idx].Decimal.ToString("0") + "  ";
+                padded = ProcTask.Variable[idx].InitValue.Trim() + new string(' ', 32 - ProcTask.Variable[idx].InitValue.Trim().Length);
+                line += padded;
+                procText += line + "\r\n";
             }
             procText += "###DATAFORM\r\n";
             for(int idx = 0; idx < ProcTask.Form.Count; idx++)
             {
-                s1 = (idx + 1).ToString("00") + " ";
-                s2 = ProcTask.Form[idx].Name.Trim() + new string(' ', 8 - ProcTask.Form[idx].Name.Trim().Length);
-                s1 += s2 + " ";
-                s1 += ProcTask.Form[idx].Type.ToString().Substring(0, 1) + " ";
-                s1 += ProcTask.Form[idx].MaxRecords.ToString("00000");
-                procText += s1 + "\r\n";
+                line = (idx + 1).ToString("00") + " ";
+                padded = ProcTask.Form[idx].Name.Trim() + new string(' ', 8 - ProcTask.Form[idx].Name.Trim().Length);
+                line += padded + " ";
+                line += ProcTask.Form[idx].Type.ToString().Substring(0, 1) + " ";
+                line += ProcTask.Form[idx].MaxRecords.ToString("00000");
+                procText += line + "\r\n";
             }
 
             for (int idx = 0; idx < ProcTask.Form.Count; idx++)
@@ -439,36 +439,36 @@ namespace WinTaskGen_Advenced_v5
                 procText += ProcTask.Form[idx].Name.Trim() + ".TSF\r\n";
                 for (int idx2 = 0; idx2 < ProcTask.Form[idx].Fields.Count; idx2++)
                 {
-                    s1 = ProcTask.Form[idx].Fields[idx2].Name.Trim(); 
-                    s1 += new string(' ', (8 - s1.Length));
-                    s2 = s1 + " ";
-                    s2 += ProcTask.Form[idx].Fields[idx2].InputMode.ToString().Substring(0, 1) + " ";
-                    s2 += ProcTask.Form[idx].Fields[idx2].Min.ToString("00") + " ";
-                    s2 += ProcTask.Form[idx].Fields[idx2].Max.ToString("00") + " ";
-                    s4 = ProcTask.Form[idx].Fields[idx2].Prompt.Trim();
-                    s4 += new string(' ', 16 - s4.Length);
-                    s2 += s4 + " ";
-                    s4 = ProcTask.Form[idx].Fields[idx2].DataCheckEditing.Trim();
-                    s4 += new string(' ', 32 - s4.Length);
-                    s2 += s4 + " ";
-                    s2 += (ProcTask.Form[idx].Fields[idx2].Store == true ? "Y" : "N") + " ";
+                    line = ProcTask.Form[idx].Fields[idx2].Name.Trim(); 
+                    line += new string(' ', (8 - line.Length));
+                    padded = line + " ";
+                    padded += ProcTask.Form[idx].Fields[idx2].InputMode.ToString().Substring(0, 1) + " ";
+                    padded += ProcTask.Form[idx].Fields[idx2].Min.ToString("00") + " ";
+                    padded += ProcTask.Form[idx].Fields[idx2].Max.ToString("00") + " ";
+                    column = ProcTask.Form[idx].Fields[idx2].Prompt.Trim();
+                    column += new string(' ', 16 - column.Length);
+                    padded += column + " ";
+                    column = ProcTask.Form[idx].Fields[idx2].DataCheckEditing.Trim();
+                    column += new string(' ', 32 - column.Length);
+                    padded += column + " ";
+                    padded += (ProcTask.Form[idx].Fields[idx2].Store == true ? "Y" : "N") + " ";
                     // Only the field whose index equals Form.Looping is marked "Y". Every other
                     // field gets a blank in that column.
-                    s2 += (idx2 == ProcTask.Form[idx].Looping ? "Y" : " ");
-                    procText += s2 + "\r\n";
+                    padded += (idx2 == ProcTask.Form[idx].Looping ? "Y" : " ");
+                    procText += padded + "\r\n";
                 }
             }
             procText += "###PROCDURE\r\n";
             for (int idx = 0; idx < ProcTask.Procedure.Count; idx++)
             {
-                s1 = (idx + 1).ToString("00") + " ";
-                s2 = ProcTask.Procedure[idx].Name.Trim() + new string(' ', 8 - ProcTask.Procedure[idx].Name.Trim().Length);
-                s1 += s2 + " ";
-                s1 += ProcTask.Procedure[idx].UDF.ToString("0") + " ";
-                s1 += ProcTask.Procedure[idx].Type.ToString().Substring(0, 1) + " ";
-                s2 = ProcTask.Procedure[idx].Prompting.Trim() + new string(' ', 16 - ProcTask.Procedure[idx].Prompting.Trim().Length);
-                s1 += s2;
-                procText += s1 + "\r\n";
+                line = (idx + 1).ToString("00") + " ";
+                padded = ProcTask.Procedure[idx].Name.Trim() + new string(' ', 8 - ProcTask.Procedure[idx].Name.Trim().Length);
+                line += padded + " ";
+                line += ProcTask.Procedure[idx].UDF.ToString("0") + " ";
+                line += ProcTask.Procedure[idx].Type.ToString().Substring(0, 1) + " ";
+                padded = ProcTask.Procedure[idx].Prompting.Trim() + new string(' ', 16 - ProcTask.Procedure[idx].Prompting.Trim().Length);
+                line += padded;
+                procText += line + "\r\n";
             }
 
             for (int idx = 0; idx < ProcTask.Procedure.Count; idx++)
@@ -477,11 +477,11 @@ namespace WinTaskGen_Advenced_v5
                 procText += ProcTask.Procedure[idx].Name.Trim() + ".TSP\r\n";
                 for (int idx2 = 0; idx2 < ProcTask.Procedure[idx].Info.Count; idx2++)
                 {
-                    s1 = (idx2+1).ToString("00") + " ";
-                    s1 += ProcTask.Procedure[idx].Info[idx2].Command.ToString() + " ";
-                    s2 = ProcTask.Procedure[idx].Info[idx2].Parameter.Trim() + new string(' ', 8 - ProcTask.Procedure[idx].Info[idx2].Parameter.Trim().Length);
-                    s1 += s2;
-                    procText += s1 + "\r\n";
+                    line = (idx2+1).ToString("00") + " ";
+                    line += ProcTask.Procedure[idx].Info[idx2].Command.ToString() + " ";
+                    padded = ProcTask.Procedure[idx].Info[idx2].Parameter.Trim() + new string(' ', 8 - ProcTask.Procedure[idx].Info[idx2].Parameter.Trim().Length);
+                    line += padded;
+                    procText += line + "\r\n";
                 }
             }
 
@@ -491,13 +491,13 @@ namespace WinTaskGen_Advenced_v5
                 procText += ProcTask.Macro[idx].Name.Trim() + ".MAC\r\n";
                 for (int idx2 = 0; idx2 < ProcTask.Macro[idx].Info.Count; idx2++)
                 {
-                    s1 = (idx2 + 1).ToString("00") + " ";
-                    s1 += ProcTask.Macro[idx].Info[idx2].Command.ToString() + " ";
-                    s2 = ProcTask.Macro[idx].Info[idx2].Operand1.Trim() + new string(' ', 18 - ProcTask.Macro[idx].Info[idx2].Operand1.Trim().Length);
-                    s1 += s2 + " ";
-                    s2 = ProcTask.Macro[idx].Info[idx2].Operand2.Trim() + new string(' ', 18 - ProcTask.Macro[idx].Info[idx2].Operand2.Trim().Length);
-                    s1 += s2;
-                    procText += s1 + "\r\n";
+                    line = (idx2 + 1).ToString("00") + " ";
+                    line += ProcTask.Macro[idx].Info[idx2].Command.ToString() + " ";
+                    padded = ProcTask.Macro[idx].Info[idx2].Operand1.Trim() + new string(' ', 18 - ProcTask.Macro[idx].Info[idx2].Operand1.Trim().Length);
+                    line += padded + " ";
+                    padded = ProcTask.Macro[idx].Info[idx2].Operand2.Trim() + new string(' ', 18 - ProcTask.Macro[idx].Info[idx2].Operand2.Trim().Length);
+                    line += padded;
+                    procText += line + "\r\n";
                 }
             }
             procText += "###ENDTASK\r\n";
@@ -505,36 +505,36 @@ namespace WinTaskGen_Advenced_v5
             // First pass, to size the table blob: each entry counts its length plus one for the 2
             // terminator, and each form adds one for a 3 separator. Example: forms {"AB","C"} and
             // {} give 3 + 2 + 1 + 1 = 7.
-            idx3 = 0;
+            offset = 0;
             for(int idx = 0; idx < ProcTask.Form.Count; idx++)
             {
                 if(ProcTask.Form[idx].Table.Count > 0)
                 {
                     for (int idx2 = 0; idx2 < ProcTask.Form[idx].Table.Count; idx2++)
-                        idx3 += ProcTask.Form[idx].Table[idx2].Length + 1;
+                        offset += ProcTask.Form[idx].Table[idx2].Length + 1;
                 }
-                idx3 += 1;
+                offset += 1;
             }
             procText = "";
             // With no forms the size is 0, and tableInfo stays a zero-length array.
-            if(idx3 > 0) tableInfo = new byte[idx3];
-            idx3 = 0;
+            if(offset > 0) tableInfo = new byte[offset];
+            offset = 0;
             for(int idx = 0; idx < ProcTask.Form.Count; idx++)
             {
                 if (ProcTask.Form[idx].Table.Count > 0)
                 {                    
                     for(int idx2 = 0; idx2 < ProcTask.Form[idx].Table.Count; idx2++)
                     {
-                        s1 = ProcTask.Form[idx].Table[idx2];
-                        byte[] entry = StrToByteArray(s1);
-                        Array.Copy(entry, 0, tableInfo, idx3, entry.Length);
-                        idx3 += entry.Length;
-                        tableInfo[idx3++] = (byte)2;
+                        line = ProcTask.Form[idx].Table[idx2];
+                        byte[] entry = StrToByteArray(line);
+                        Array.Copy(entry, 0, tableInfo, offset, entry.Length);
+                        offset += entry.Length;
+                        tableInfo[offset++] = (byte)2;
                     }
                 }
                 // No 3 follows the last form. For the 7-byte example only "AB",2,"C",2,3 is
                 // written, and the seventh byte stays 0.
-                if (idx != ProcTask.Form.Count - 1) if(tableInfo.Length > idx3) tableInfo[idx3++] = (byte)3;
+                if (idx != ProcTask.Form.Count - 1) if(tableInfo.Length > offset) tableInfo[offset++] = (byte)3;
             }
             OleDbCommand dbCommand = new OleDbCommand();
             dbinit(fn);          

@@ -152,9 +152,9 @@ namespace WinTaskGen_Advenced_v5
         /// variable is appended only when Type is C/N and Len/Dec are numeric. Otherwise the method
         /// returns false and adds nothing.
         /// </summary>
-        private bool AnalysisVariable(string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisVariable(string Line, ref _ProcTask ProcTask)
         {
-            string StrTmp = Variable;
+            string StrTmp = Line;
             bool blRet = true;
 
             string[] strField = new string[6];
@@ -206,9 +206,9 @@ namespace WinTaskGen_Advenced_v5
         /// appends a new form.
         /// The type letter must be D, T, F or V, compared without regard to case.
         /// </summary>
-        private bool AnalysisDataForm(string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisDataForm(string Line, ref _ProcTask ProcTask)
         {
-            string StrTmp = Variable;
+            string StrTmp = Line;
             bool blRet = true;
             string[] strField = new string[3];
             // The order of these letters must match the order of _FormType values, because the
@@ -294,12 +294,12 @@ namespace WinTaskGen_Advenced_v5
         }
 
         /// <summary>
-        /// Parses a 70-character field line and appends it to the form whose name equals DataFrom
+        /// Parses a 70-character field line and appends it to the form whose name equals DataForm
         /// exactly. If no form matches, nothing is added and the method returns true.
         /// </summary>
-        private bool AnalysisFormFile(string DataFrom, string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisFormFile(string DataForm, string Line, ref _ProcTask ProcTask)
         {
-            string StrTmp = Variable;
+            string StrTmp = Line;
             bool blRet = true;
             string[] strField = new string[8];
             if (StrTmp.Length < 70)
@@ -313,7 +313,7 @@ namespace WinTaskGen_Advenced_v5
 
             for (int i = 0; i < ProcTask.Form.Count; i++)
             {
-                if (ProcTask.Form[i].Name == DataFrom)
+                if (ProcTask.Form[i].Name == DataForm)
                 {
                     _Field F;
                     F = new _Field();
@@ -369,9 +369,9 @@ namespace WinTaskGen_Advenced_v5
         /// Parses a 32-character procedure header, seq(0,2) Name(3,8) UDF(12) Type(14)
         /// Prompting(16,16). A blank UDF counts as 0.
         /// </summary>
-        private bool AnalysisProcedure(string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisProcedure(string Line, ref _ProcTask ProcTask)
         {
-            string StrTmp = Variable;
+            string StrTmp = Line;
             bool blRet = true;
             string[] strField = new string[5];
             if (StrTmp.Length < 32)
@@ -417,9 +417,9 @@ namespace WinTaskGen_Advenced_v5
         /// the procedure whose name equals ProcFile exactly. If no procedure matches, the line is
         /// dropped and the method returns true.
         /// </summary>
-        private bool AnalysisProcedureFile(string ProcFile, string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisProcedureFile(string ProcFile, string Line, ref _ProcTask ProcTask)
         {
-            string StrTmp = Variable;
+            string StrTmp = Line;
             bool blRet = true;
             string[] strField = new string[3];
             if (StrTmp.Length < 15)
@@ -459,9 +459,9 @@ namespace WinTaskGen_Advenced_v5
         /// Operand2(26,18), to the macro whose name equals Mac exactly. The line is not validated
         /// here; the Analysis_* checks below do that.
         /// </summary>
-        private bool AnalysisMacro(string Mac, string Variable, ref _ProcTask ProcTask)
+        private bool AnalysisMacro(string Mac, string Line, ref _ProcTask ProcTask)
         {
-            string StrTmp = Variable;
+            string StrTmp = Line;
             bool blRet = true;
             string[] strField = new string[4];
             if (StrTmp.Length < 44)

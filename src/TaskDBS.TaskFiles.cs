@@ -16,12 +16,12 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         private void CovertToBarcodeString(ref List<string> SourceInfo, _BarcodeInfo xBarcodeInfo)
         {
-            string TaskFlity;
+            string Record;
             Byte[] DataBuffer = new Byte[34];
             Byte[] BitBuffer = new Byte[8];
             Byte ByteBuffer = 0x00;
 
-            TaskFlity = "0";
+            Record = "0";
 
             //字串起始碼: "0"
 
@@ -179,9 +179,9 @@ namespace WinTaskGen_Advenced_v5
             DataBuffer[33] = (byte)((ByteBuffer & 0x0F) + 0x30);
             #endregion
             // The result is always 1 + 34 + 1 = 36 characters long.
-            TaskFlity = TaskFlity + ByteArrayToStr(DataBuffer) + "S";
+            Record = Record + ByteArrayToStr(DataBuffer) + "S";
             SourceInfo.Clear();
-            SourceInfo.Add(TaskFlity);
+            SourceInfo.Add(Record);
             SourceInfo.Add(xBarcodeInfo.Preamble);
             SourceInfo.Add(xBarcodeInfo.Postamble);
         }
