@@ -565,15 +565,7 @@ namespace WinTaskGen_Advenced_v5
 			// Commands that pass add nothing.
 			if (message != "")
 			{
-				message = string.Concat(new string[]
-				{
-					"#Macro[",
-					ProcTask.Macro[idxMacro].Name,
-					"] Error message : ",
-					message,
-					"\r\n",
-					line
-				});
+				message = "#Macro[" + ProcTask.Macro[idxMacro].Name + "] Error message : " + message + "\r\n" + line;
 			}
 			return message;
 		}
@@ -618,15 +610,7 @@ namespace WinTaskGen_Advenced_v5
 			}
 			if (message != "")
 			{
-				message = string.Concat(new string[]
-				{
-					"#Procedure[",
-					ProcTask.Procedure[idxProc].Name,
-					"] Error message : ",
-					message,
-					"\r\n",
-					line
-				});
+				message = "#Procedure[" + ProcTask.Procedure[idxProc].Name + "] Error message : " + message + "\r\n" + line;
 			}
 			return message;
 		}
