@@ -16,7 +16,7 @@ namespace WinTaskGen_Advenced_v5
 			// The order here must match the InputMode byte values: InputMode is used directly as
 			// an index into these items, and indexes 3, 4 and 5 are the time-stamp modes tested
 			// elsewhere.
-			string[] array = new string[]
+			string[] modeNames = new string[]
 			{
 				"Keyin Only",
 				"Scan Only",
@@ -27,49 +27,40 @@ namespace WinTaskGen_Advenced_v5
 			};
 			TaskDBS taskDBS = new TaskDBS();
 			this.cbxFree_InputMode.Items.Clear();
-			int num = array.Length - 1;
-			for (int i = 0; i <= num; i++)
+			for (int i = 0; i < modeNames.Length; i++)
 			{
-				this.cbxFree_InputMode.Items.Add(array[i]);
+				this.cbxFree_InputMode.Items.Add(modeNames[i]);
 			}
 			// FreeTaskFromDatabase fills m_FreeTask for template serial idx, so the field list
 			// below is rebuilt from the database copy, not from what was on screen.
 			taskDBS.FreeTaskFromDatabase(this.m_DevFile, idx, ref this.m_FreeTask);
 			this.lvwFreeTask.Items.Clear();
-			int num2 = this.m_FreeTask.Info.Count - 1;
-			for (int i = 0; i <= num2; i++)
+			for (int i = 0; i < this.m_FreeTask.Info.Count; i++)
 			{
-				int num3 = i + 1;
 				// Each field row keeps a fixed column layout that the other handlers read by
 				// index: 0 row number, 1 name, 2 mode text, 3 Min, 4 Max, 5 prompt, 6 Store as
 				// "True"/"False", 7 check format for display, 8 mode index, 9 raw
 				// DataCheckEditing.
-				ListViewItem listViewItem = this.lvwFreeTask.Items.Add(num3.ToString());
-				char[] chr = new char[]
+				ListViewItem listViewItem = this.lvwFreeTask.Items.Add((i + 1).ToString());
+				string[] parts = this.m_FreeTask.Info[i].DataCheckEditing.Split(new char[] { '\u0018' }, StringSplitOptions.None);
+				string display;
+				if (parts.Length == 3)
 				{
-					'\u0018'
-				};
-				string[] array2 = this.m_FreeTask.Info[i].DataCheckEditing.Split(chr, StringSplitOptions.None);
-				string text;
-				if (array2.Length == 3)
-				{
-					text = array2[0] + array2[1] + array2[2];
+					display = parts[0] + parts[1] + parts[2];
 				}
 				else
 				{
-					text = array2[0];
+					display = parts[0];
 				}
-				string text2 = "";
-				text = text.Replace("(Space)", " ");
-				text = text.Replace("(None)", "");
+				display = display.Replace("(Space)", " ");
+				display = display.Replace("(None)", "");
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].Name);
-				text2 = this.cbxFree_InputMode.Items[(int)this.m_FreeTask.Info[i].InputMode].ToString();
-				listViewItem.SubItems.Add(text2);
+				listViewItem.SubItems.Add(this.cbxFree_InputMode.Items[this.m_FreeTask.Info[i].InputMode].ToString());
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].Min.ToString());
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].Max.ToString());
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].Prompt);
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].Store.ToString());
-				listViewItem.SubItems.Add(text);
+				listViewItem.SubItems.Add(display);
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].InputMode.ToString());
 				listViewItem.SubItems.Add(this.m_FreeTask.Info[i].DataCheckEditing);
 			}
@@ -91,7 +82,7 @@ namespace WinTaskGen_Advenced_v5
 			else
 			{
 				this.txtFree_FieldName.Text = "";
-				this.nudFree_Min.Value = new decimal(1);
+				this.nudFree_Min.Value = 1;
 				this.nudFree_Max.Value = this.nudFree_Max.Maximum;
 				this.txtFree_InputPrompt.Text = "";
 				this.txtFree_DataCheckEditing.Text = "";
@@ -139,8 +130,7 @@ namespace WinTaskGen_Advenced_v5
 				this.QueryFreeTaskInfo(ser);
 				this.SelectedIndex(this.lvwFree, ref this.m_FreeIndex);
 			}
-			int num = this.lvwFree.Items.Count - 1;
-			for (int i = 0; i <= num; i++)
+			for (int i = 0; i < this.lvwFree.Items.Count; i++)
 			{
 				this.lvwFree.Items[i].BackColor = (this.lvwFree.Items[i].Selected ? Color.RoyalBlue : Color.White);
 				this.lvwFree.Items[i].ForeColor = (this.lvwFree.Items[i].Selected ? Color.White : Color.Black);
@@ -169,33 +159,29 @@ namespace WinTaskGen_Advenced_v5
 			{
 				this.txtFree_MLength.Text = listViewItem.SubItems[3].Text;
 				this.txtFree_DCE.Text = listViewItem.SubItems[7].Text;
-				char[] chr = new char[]
+				string[] parts = listViewItem.SubItems[9].Text.Split(new char[] { '\u0018' }, StringSplitOptions.None);
+				if (parts.Length == 3)
 				{
-					'\u0018'
-				};
-				string[] array = listViewItem.SubItems[9].Text.Split(chr, StringSplitOptions.None);
-				if (array.Length == 3)
-				{
-					this.cbxFreeDate.Text = array[0];
-					string a = array[1];
-					if (a == " ")
+					this.cbxFreeDate.Text = parts[0];
+					string separator = parts[1];
+					if (separator == " ")
 					{
 						this.cbxSeperator.Text = "(Space)";
 					}
 					else
 					{
-                        if (a == "") this.cbxSeperator.Text = "(None)";
-                        else this.cbxSeperator.Text = a;
+                        if (separator == "") this.cbxSeperator.Text = "(None)";
+                        else this.cbxSeperator.Text = separator;
 					}
-					this.cbxFreeTime.Text = array[2];
+					this.cbxFreeTime.Text = parts[2];
 				}
 			}
 			else
 			{
 				// These parse columns 3 and 4 as ints, so both must hold whole numbers within the
 				// NumericUpDown range, or the assignment throws.
-				this.nudFree_Min.Value = new decimal(checked(int.Parse(listViewItem.SubItems[3].Text)));
-				this.nudFree_Max.Value = new decimal(checked(int.Parse(listViewItem.SubItems[4].Text)));
+				this.nudFree_Min.Value = int.Parse(listViewItem.SubItems[3].Text);
+				this.nudFree_Max.Value = int.Parse(listViewItem.SubItems[4].Text);
 				this.txtFree_InputPrompt.Text = listViewItem.SubItems[5].Text;
 				this.chkFree_Store.Checked = (listViewItem.SubItems[6].Text == "True");
 				this.txtFree_DataCheckEditing.Text = listViewItem.SubItems[7].Text;
@@ -218,8 +204,7 @@ namespace WinTaskGen_Advenced_v5
 			if (e.Item.Checked)
 			{
 				int index = e.Item.Index;
-				int num = this.lvwFreeTask.Items.Count - 1;
-				for (int i = 0; i <= num; i++)
+				for (int i = 0; i < this.lvwFreeTask.Items.Count; i++)
 				{
 					if (i != index)
 					{
@@ -228,8 +213,7 @@ namespace WinTaskGen_Advenced_v5
 				}
 			}
 			int looping = -1;
-			int num2 = this.lvwFreeTask.Items.Count - 1;
-			for (int j = 0; j <= num2; j++)
+			for (int j = 0; j < this.lvwFreeTask.Items.Count; j++)
 			{
 				if (this.lvwFreeTask.Items[j].Checked)
 				{
@@ -255,14 +239,13 @@ namespace WinTaskGen_Advenced_v5
 			}
 			TaskDBS taskDBS = new TaskDBS();
 			DateTime dateTime = DateTime.Now;
-			int num = -1;
+			int serNo = -1;
 			// AddFreeTask returns the new serial number when it is greater than zero, -1 when the
 			// name already exists, and any other value on failure.
-			num = taskDBS.AddFreeTask(this.m_DevFile, this.txtFreeTask_ProjectName.Text.Trim(), dateTime);
-			if (num > 0)
+			serNo = taskDBS.AddFreeTask(this.m_DevFile, this.txtFreeTask_ProjectName.Text.Trim(), dateTime);
+			if (serNo > 0)
 			{
-				int num2 = this.lvwFree.Items.Count - 1;
-				for (int i = 0; i <= num2; i++)
+				for (int i = 0; i < this.lvwFree.Items.Count; i++)
 				{
 					this.lvwFree.Items[i].Selected = false;
 				}
@@ -271,7 +254,7 @@ namespace WinTaskGen_Advenced_v5
 				ListViewItem listViewItem = this.lvwFree.Items.Add((this.lvwFree.Items.Count + 1).ToString());
 				listViewItem.SubItems.Add(this.txtFreeTask_ProjectName.Text.Trim());
 				listViewItem.SubItems.Add(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
-				listViewItem.SubItems.Add(num.ToString());
+				listViewItem.SubItems.Add(serNo.ToString());
 				this.lvwFree.Refresh();
 				listViewItem.Selected = true;
 				this.btnFree_Delete.Enabled = true;
@@ -279,7 +262,7 @@ namespace WinTaskGen_Advenced_v5
 			}
 			else
 			{
-				if (num == -1)
+				if (serNo == -1)
 				{
 					if (MessageBox.Show("Free task name can't be repeated !!\r\nDo you want to add project? ", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
@@ -298,41 +281,37 @@ namespace WinTaskGen_Advenced_v5
 		private void AddTSFToDatabase(List<string> selfile)
 		{
 			TaskDBS taskDBS = new TaskDBS();
-			int num = -1;
-			int num2 = this.lvwFree.Items.Count - 1;
-			for (int i = 0; i <= num2; i++)
+			int dot = -1;
+			for (int i = 0; i < this.lvwFree.Items.Count; i++)
 			{
 				this.lvwFree.Items[i].Selected = false;
 			}
-			int num3 = 0;
-			int num4 = selfile.Count - 1;
-			for (int i = num3; i <= num4; i++)
+			for (int i = 0; i < selfile.Count; i++)
 			{
-				TaskDBS._FreeTask _FreeTask = default(TaskDBS._FreeTask);
+				TaskDBS._FreeTask freeTask = default(TaskDBS._FreeTask);
 				FileInfo fileInfo = new FileInfo(selfile[i]);
-				string text = fileInfo.Name;
-				bool flag = false;
+				string taskName = fileInfo.Name;
+				bool added = false;
 				// The template name is the file name without its last extension. A name whose only
 				// dot is at position 0 is kept whole.
-				num = text.LastIndexOf(".");
-				if (num > 0)
+				dot = taskName.LastIndexOf(".");
+				if (dot > 0)
 				{
-					text = text.Substring(0, num);
+					taskName = taskName.Substring(0, dot);
 				}
-				taskDBS.FreeTaskFromFile(selfile[i], ref _FreeTask);
+				taskDBS.FreeTaskFromFile(selfile[i], ref freeTask);
 				// HasFreeTaskExist returns the serial of a template with that name, or -1.
 				// Overwriting reuses that serial, so the existing list row is only reselected and
 				// no new row is added.
-				_FreeTask.SerNo = taskDBS.HasFreeTaskExist(this.m_DevFile, text);
-				if (_FreeTask.SerNo != -1)
+				freeTask.SerNo = taskDBS.HasFreeTaskExist(this.m_DevFile, taskName);
+				if (freeTask.SerNo != -1)
 				{
-					if (MessageBox.Show("The specified free task name [" + text + "] already exists, overwrite it ?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					if (MessageBox.Show("The specified free task name [" + taskName + "] already exists, overwrite it ?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
-						taskDBS.ChangeFreeTask(this.m_DevFile, ref _FreeTask);
-						int num5 = this.lvwFree.Items.Count - 1;
-						for (int j = 0; j <= num5; j++)
+						taskDBS.ChangeFreeTask(this.m_DevFile, ref freeTask);
+						for (int j = 0; j < this.lvwFree.Items.Count; j++)
 						{
-							if (this.lvwFree.Items[j].SubItems[1].Text == _FreeTask.Name)
+							if (this.lvwFree.Items[j].SubItems[1].Text == freeTask.Name)
 							{
 								this.lvwFree.Items[j].Selected = true;
 								break;
@@ -344,17 +323,17 @@ namespace WinTaskGen_Advenced_v5
 				{
 					// A new template is first created to get a serial, then its fields are written
 					// with ChangeFreeTask. A failed insert writes and lists nothing.
-					_FreeTask.SerNo = taskDBS.AddFreeTask(this.m_DevFile, _FreeTask.Name, _FreeTask.AccessTime);
-					flag = _FreeTask.SerNo > 0;
-					if (flag) taskDBS.ChangeFreeTask(this.m_DevFile, ref _FreeTask);
+					freeTask.SerNo = taskDBS.AddFreeTask(this.m_DevFile, freeTask.Name, freeTask.AccessTime);
+					added = freeTask.SerNo > 0;
+					if (added) taskDBS.ChangeFreeTask(this.m_DevFile, ref freeTask);
 				}
 				fileInfo = null;
-				if (flag)
+				if (added)
 				{
 					ListViewItem listViewItem = this.lvwFree.Items.Add((this.lvwFree.Items.Count + 1).ToString());
-					listViewItem.SubItems.Add(_FreeTask.Name);
-					listViewItem.SubItems.Add(_FreeTask.AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
-					listViewItem.SubItems.Add(_FreeTask.SerNo.ToString());
+					listViewItem.SubItems.Add(freeTask.Name);
+					listViewItem.SubItems.Add(freeTask.AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
+					listViewItem.SubItems.Add(freeTask.SerNo.ToString());
 					this.lvwFree.Refresh();
 					listViewItem.Selected = true;
 				}
@@ -382,41 +361,37 @@ namespace WinTaskGen_Advenced_v5
 			openFileDialog.Multiselect = true;
 			if (openFileDialog.ShowDialog() != DialogResult.Cancel)
 			{
-				List<string> list = new List<string>();
+				List<string> files = new List<string>();
 				// Files 1..n are queued first and the first selected name is queued last, so it is
 				// imported last.
-				int num = checked(openFileDialog.FileNames.Length - 1);
-				int num2 = 1;
-				int num3 = num;
-				for (int i = num2; i <= num3; i++)
+				for (int i = 1; i < openFileDialog.FileNames.Length; i++)
 				{
-					list.Add(openFileDialog.FileNames[i]);
+					files.Add(openFileDialog.FileNames[i]);
 				}
-				list.Add(openFileDialog.FileNames[0]);
-				this.AddTSFToDatabase(list);
+				files.Add(openFileDialog.FileNames[0]);
+				this.AddTSFToDatabase(files);
 			}
 			openFileDialog = null;
 		}
 
 		private void lvwFree_DragDrop(object sender, DragEventArgs e)
 		{
-			string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-			List<string> list = new List<string>();
-			int num = checked(array.Length - 1);
-			for (int i = 0; i <= num; i++)
+			string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+			List<string> tsfFiles = new List<string>();
+			for (int i = 0; i < files.Length; i++)
 			{
-				FileInfo fileInfo = new FileInfo(array[i]);
-				string a = fileInfo.Name.ToUpper();
+				FileInfo fileInfo = new FileInfo(files[i]);
+				string name = fileInfo.Name.ToUpper();
 				// The extension check is case-insensitive and needs at least one character before
 				// ".TSF".
-				if (a.Length >= 5 && a.Substring(a.Length - 4, 4) == ".TSF")
+				if (name.Length >= 5 && name.Substring(name.Length - 4, 4) == ".TSF")
 				{
-					list.Add(array[i]);
+					tsfFiles.Add(files[i]);
 				}
 			}
-			if (list.Count > 0)
+			if (tsfFiles.Count > 0)
 			{
-				this.AddTSFToDatabase(list);
+				this.AddTSFToDatabase(tsfFiles);
 			}
 		}
 
@@ -441,24 +416,21 @@ namespace WinTaskGen_Advenced_v5
 			{
 				return;
 			}
-			int num = this.lvwFree.SelectedItems[0].Index;
+			int index = this.lvwFree.SelectedItems[0].Index;
 			if (MessageBox.Show("Are you sure to delete this free task [" + this.txtFreeTask_ProjectName.Text + "]?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				TaskDBS taskDBS = new TaskDBS();
 				// Each pass deletes the current first selected row. The loop runs once for each
 				// row that was selected when it started. A row whose database delete fails stays
 				// in the list, unselected, so the next pass takes the next row.
-				int num2 = this.lvwFree.SelectedItems.Count - 1;
-				int num3 = 0;
-                int j = num2;
-                for (int i = j; i >= num3; i += -1)
+				for (int i = this.lvwFree.SelectedItems.Count - 1; i >= 0; i--)
 				{
 					ListViewItem listViewItem = this.lvwFree.SelectedItems[0];
-					int num4 = int.Parse(listViewItem.SubItems[3].Text);
-					num = this.lvwFree.SelectedItems[0].Index;
-					if (taskDBS.DeleteFreeTask(this.m_DevFile, num4))
+					int serNo = int.Parse(listViewItem.SubItems[3].Text);
+					index = this.lvwFree.SelectedItems[0].Index;
+					if (taskDBS.DeleteFreeTask(this.m_DevFile, serNo))
 					{
-						this.lvwFree.Items.RemoveAt(num);
+						this.lvwFree.Items.RemoveAt(index);
 					}
 					else listViewItem.Selected = false;
 					this.lvwFree.Refresh();
@@ -468,17 +440,16 @@ namespace WinTaskGen_Advenced_v5
 					// After deleting, the same position is selected, or the last row if that
 					// position is now past the end. Row numbers are then recomputed to stay
 					// consecutive.
-					if (num <= this.lvwFree.Items.Count - 1)
+					if (index <= this.lvwFree.Items.Count - 1)
 					{
-						this.m_FreeIndex = num;
+						this.m_FreeIndex = index;
 					}
 					else
 					{
 						this.m_FreeIndex = this.lvwFree.Items.Count - 1;
 					}
 					this.lvwFree.Items[this.m_FreeIndex].Selected = true;
-					int num5 = this.lvwFree.Items.Count - 1;
-					for (int i = 0; i <= num5; i++)
+					for (int i = 0; i < this.lvwFree.Items.Count; i++)
 					{
 						this.lvwFree.Items[i].SubItems[0].Text = (i + 1).ToString();
 					}
@@ -519,23 +490,23 @@ namespace WinTaskGen_Advenced_v5
 			{
 				TaskDBS taskDBS = new TaskDBS();
 				int ser = int.Parse(listViewItem.SubItems[3].Text);
-				string text = this.txtFreeTask_ProjectName.Text.Trim();
+				string name = this.txtFreeTask_ProjectName.Text.Trim();
 				DateTime dateTime = DateTime.Now;
-				int num = -1;
+				int result = -1;
 				// ChangeFreeTaskName returns 0 on success and -1 when another template already
 				// uses the name. The list row is updated only on success.
-				num = taskDBS.ChangeFreeTaskName(this.m_DevFile, text, dateTime, ser);
-				if (num == 0)
+				result = taskDBS.ChangeFreeTaskName(this.m_DevFile, name, dateTime, ser);
+				if (result == 0)
 				{
-					this.m_FreeTask.Name = text;
+					this.m_FreeTask.Name = name;
 					listViewItem.SubItems[1].Text = this.txtFreeTask_ProjectName.Text;
 					listViewItem.SubItems[2].Text = dateTime.ToString("yyyy/MM/dd HH:mm:ss");
 				}
 				else
 				{
-					if (num == -1)
+					if (result == -1)
 					{
-						MessageBox.Show("Specified free task name [" + text + "] can't be repeated !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show("Specified free task name [" + name + "] can't be repeated !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					else
 					{
@@ -558,22 +529,21 @@ namespace WinTaskGen_Advenced_v5
 			this.panStoreIntoField.Enabled = (selectedIndex != 3 && selectedIndex != 4 && selectedIndex != 5);
 			this.panFree_FormatTime.Visible = (selectedIndex == 5);
 			this.panFree_Common.Visible = !(selectedIndex == 5);
-			int num = selectedIndex;
-			switch (num)
+			switch (selectedIndex)
 			{
 			case 3:
 				this.chkFree_Store.Checked = false;
 				this.txtFree_FieldName.Text = "TIMELONG";
-				this.nudFree_Min.Value = new decimal(16);
-				this.nudFree_Max.Value = new decimal(16);
+				this.nudFree_Min.Value = 16;
+				this.nudFree_Max.Value = 16;
 				this.txtFree_InputPrompt.Text = "Input Time long";
 				this.txtFree_DataCheckEditing.Text = "nnnnnnnnnnnnnnnn";
 				break;
 			case 4:
 				this.chkFree_Store.Checked = false;
 				this.txtFree_FieldName.Text = "TIMESHOT";
-				this.nudFree_Min.Value = new decimal(8);
-				this.nudFree_Max.Value = new decimal(8);
+				this.nudFree_Min.Value = 8;
+				this.nudFree_Max.Value = 8;
 				this.txtFree_InputPrompt.Text = "Input Time short";
 				this.txtFree_DataCheckEditing.Text = "nnnnnnnn";
 				break;
@@ -585,8 +555,8 @@ namespace WinTaskGen_Advenced_v5
 				this.txtFree_FieldName.Text = "FMTTIME";
 				// 17 is the length of "MM/DD/YY hh:mm:ss": 8 date characters, 1 separator and 8
 				// time characters.
-				this.nudFree_Min.Value = new decimal(17);
-				this.nudFree_Max.Value = new decimal(17);
+				this.nudFree_Min.Value = 17;
+				this.nudFree_Max.Value = 17;
 				this.txtFree_InputPrompt.Text = "Format Time";
 				this.txtFree_DataCheckEditing.Text = "MM/DD/YY hh:mm:ss";
 				break;
@@ -617,12 +587,12 @@ namespace WinTaskGen_Advenced_v5
 				"PWNORM",
 				"PWKM"
 			};
-			string text = this.txtFree_FieldName.Text.Trim();
+			string fieldName = this.txtFree_FieldName.Text.Trim();
 			// When appending, the sum starts with the new field's Max. When modifying, the edited
 			// row's stored Max is replaced by the editor value inside the loop. The check runs per
 			// row, so it stops at the first running total over 255.
-			int num = Append ? (int)this.nudFree_Max.Value : 0;
-			if (text == "")
+			int recordLength = Append ? (int)this.nudFree_Max.Value : 0;
+			if (fieldName == "")
 			{
 				return "The specified field name can not be blank !!";
 			}
@@ -630,38 +600,35 @@ namespace WinTaskGen_Advenced_v5
 			{
 				return "Fields cannot exceed 16 !!";
 			}
-			int num2 = this.lvwFreeTask.Items.Count - 1;
-			for (int i = 0; i <= num2; i++)
+			for (int i = 0; i < this.lvwFreeTask.Items.Count; i++)
 			{
 				if (!Append && idx == i)
 				{
-					num += (int)this.nudFree_Max.Value;
+					recordLength += (int)this.nudFree_Max.Value;
 				}
 				else
 				{
-					num += int.Parse(this.lvwFreeTask.Items[i].SubItems[4].Text);
+					recordLength += int.Parse(this.lvwFreeTask.Items[i].SubItems[4].Text);
 				}
-				if (num > 255)
+				if (recordLength > 255)
 				{
 					return "Record length must be less than 255 !!";
 				}
 			}
-			int num3 = keyWord.Length - 1;
-			for (int i = 0; i <= num3; i++)
+			for (int i = 0; i < keyWord.Length; i++)
 			{
 				// Reserved names are matched case-insensitively. The duplicate check below
 				// compares trimmed names case-sensitively and skips the row being edited.
-				if (text.ToUpper() == keyWord[i])
+				if (fieldName.ToUpper() == keyWord[i])
 				{
 					return "System variable name can not be named !!";
 				}
 			}
-			int num4 = this.lvwFreeTask.Items.Count - 1;
-			for (int i = 0; i <= num4; i++)
+			for (int i = 0; i < this.lvwFreeTask.Items.Count; i++)
 			{
 				if (Append || i != idx)
 				{
-					if (this.lvwFreeTask.Items[i].SubItems[1].Text.Trim() == text)
+					if (this.lvwFreeTask.Items[i].SubItems[1].Text.Trim() == fieldName)
 					{
 						return "The specified field name can't be repeated !!";
 					}
@@ -670,13 +637,12 @@ namespace WinTaskGen_Advenced_v5
 			// A template may hold only one time-stamp field of any of the three time types.
 			if (this.cbxFree_InputMode.SelectedIndex == 3 || this.cbxFree_InputMode.SelectedIndex == 4 || this.cbxFree_InputMode.SelectedIndex == 5)
 			{
-				int num5 = this.lvwFreeTask.Items.Count - 1;
-				for (int i = 0; i <= num5; i++)
+				for (int i = 0; i < this.lvwFreeTask.Items.Count; i++)
 				{
 					if (Append || i != idx)
 					{
-						string a = this.lvwFreeTask.Items[i].SubItems[2].Text.Trim();
-						if (a == "Long Time" || a == "Short Time" || a == "Format Time")
+						string mode = this.lvwFreeTask.Items[i].SubItems[2].Text.Trim();
+						if (mode == "Long Time" || mode == "Short Time" || mode == "Format Time")
 						{
 							return "Time stamp has already existed !!";
 						}
@@ -704,52 +670,45 @@ namespace WinTaskGen_Advenced_v5
 
 		private void btnFree_TaskAppend_Click(object sender, EventArgs e)
 		{
-			string text = this.FreeTaskCheck(0, true);
-			if (text == "")
+			string message = this.FreeTaskCheck(0, true);
+			if (message == "")
 			{
-				int num = this.lvwFreeTask.Items.Count + 1;
-				TaskDBS._FreeTaskInfo _FreeTaskInfo = default(TaskDBS._FreeTaskInfo);
+				int rowNumber = this.lvwFreeTask.Items.Count + 1;
+				TaskDBS._FreeTaskInfo field = default(TaskDBS._FreeTaskInfo);
 				// The mode byte is the combo index and follows the order of the mode list.
-				byte b = (byte)this.cbxFree_InputMode.SelectedIndex;
-				char c = '\u0018';
-				string text2 = this.cbxFreeDate.Text + this.cbxSeperator.Text + this.cbxFreeTime.Text;
-				string text3 = string.Concat(new string[]
-				{
-					this.cbxFreeDate.Text,
-					c.ToString(),
-					this.cbxSeperator.Text,
-					c.ToString(),
-					this.cbxFreeTime.Text
-				});
-				int num2 = int.Parse(this.txtFree_MLength.Text);
-				text2 = text2.Replace("(Space)", " ");
-				text2 = text2.Replace("(None)", "");
-				_FreeTaskInfo.Name = this.txtFree_FieldName.Text.Trim();
-				_FreeTaskInfo.InputMode = b;
+				byte mode = (byte)this.cbxFree_InputMode.SelectedIndex;
+				char mark = '\u0018';
+				string display = this.cbxFreeDate.Text + this.cbxSeperator.Text + this.cbxFreeTime.Text;
+				string format = this.cbxFreeDate.Text + mark.ToString() + this.cbxSeperator.Text + mark.ToString() + this.cbxFreeTime.Text;
+				int length = int.Parse(this.txtFree_MLength.Text);
+				display = display.Replace("(Space)", " ");
+				display = display.Replace("(None)", "");
+				field.Name = this.txtFree_FieldName.Text.Trim();
+				field.InputMode = mode;
 				// For Format Time, Min and Max both take the length typed in txtFree_MLength, and
 				// Store is always false. int.Parse throws if that box does not hold a whole
 				// number, even when the mode is not Format Time.
-				_FreeTaskInfo.Min = ((b != 5) ? (int)this.nudFree_Min.Value : num2);
-				_FreeTaskInfo.Max = ((b != 5) ? (int)this.nudFree_Max.Value : num2);
-				_FreeTaskInfo.Prompt = ((b != 5) ? this.txtFree_InputPrompt.Text : this.txtFree_InputPro.Text);
-				_FreeTaskInfo.Store = ((b != 5) ? this.chkFree_Store.Checked : false);
-				_FreeTaskInfo.DataCheckEditing = ((b != 5) ? this.txtFree_DataCheckEditing.Text : text3);
-				text2 = ((b != 5) ? this.txtFree_DataCheckEditing.Text : text2);
-				text3 = ((b != 5) ? "" : text3);
+				field.Min = ((mode != 5) ? (int)this.nudFree_Min.Value : length);
+				field.Max = ((mode != 5) ? (int)this.nudFree_Max.Value : length);
+				field.Prompt = ((mode != 5) ? this.txtFree_InputPrompt.Text : this.txtFree_InputPro.Text);
+				field.Store = ((mode != 5) ? this.chkFree_Store.Checked : false);
+				field.DataCheckEditing = ((mode != 5) ? this.txtFree_DataCheckEditing.Text : format);
+				display = ((mode != 5) ? this.txtFree_DataCheckEditing.Text : display);
+				format = ((mode != 5) ? "" : format);
 				// Info and the list rows are kept in the same order, so a row's index is its index
 				// in Info.
-				this.m_FreeTask.Info.Add(_FreeTaskInfo);
+				this.m_FreeTask.Info.Add(field);
 				this.ToUpdateFreeTaskInfo(ref this.m_FreeTask);
-				ListViewItem listViewItem = this.lvwFreeTask.Items.Add(num.ToString());
+				ListViewItem listViewItem = this.lvwFreeTask.Items.Add(rowNumber.ToString());
 				listViewItem.SubItems.Add(this.txtFree_FieldName.Text.Trim());
 				listViewItem.SubItems.Add(this.cbxFree_InputMode.Text);
-				listViewItem.SubItems.Add(_FreeTaskInfo.Min.ToString());
-				listViewItem.SubItems.Add(_FreeTaskInfo.Max.ToString());
-				listViewItem.SubItems.Add(_FreeTaskInfo.Prompt);
-				listViewItem.SubItems.Add(_FreeTaskInfo.Store.ToString());
-				listViewItem.SubItems.Add(text2);
+				listViewItem.SubItems.Add(field.Min.ToString());
+				listViewItem.SubItems.Add(field.Max.ToString());
+				listViewItem.SubItems.Add(field.Prompt);
+				listViewItem.SubItems.Add(field.Store.ToString());
+				listViewItem.SubItems.Add(display);
 				listViewItem.SubItems.Add(this.cbxFree_InputMode.SelectedIndex.ToString());
-				listViewItem.SubItems.Add(text3);
+				listViewItem.SubItems.Add(format);
 				// The previously highlighted row is reset to normal colours before the new row
 				// takes the selection.
 				if (this.m_FreeTaskIndex >= 0)
@@ -762,7 +721,7 @@ namespace WinTaskGen_Advenced_v5
 			}
 			else
 			{
-				MessageBox.Show(text, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			this.FreeTaskInfoComponent();
 		}
@@ -775,38 +734,31 @@ namespace WinTaskGen_Advenced_v5
 				return;
 			}
 			int index = this.lvwFreeTask.SelectedItems[0].Index;
-			string text = this.FreeTaskCheck(index, false);
-			if (text == "")
+			string message = this.FreeTaskCheck(index, false);
+			if (message == "")
 			{
 				ListViewItem listViewItem = this.lvwFreeTask.SelectedItems[0];
-				TaskDBS._FreeTaskInfo _FreeTaskInfo = default(TaskDBS._FreeTaskInfo);
-				byte b = (byte)this.cbxFree_InputMode.SelectedIndex;
-				char c = '\u0018';
-				string text2 = this.cbxFreeDate.Text + this.cbxSeperator.Text + this.cbxFreeTime.Text;
-				string text3 = string.Concat(new string[]
-				{
-					this.cbxFreeDate.Text,
-					c.ToString(),
-					this.cbxSeperator.Text,
-					c.ToString(),
-					this.cbxFreeTime.Text
-				});
-				int num = int.Parse(this.txtFree_MLength.Text);
-				text2 = text2.Replace("(Space)", " ");
-				text2 = text2.Replace("(None)", "");
-				_FreeTaskInfo.Name = this.txtFree_FieldName.Text.Trim();
-				_FreeTaskInfo.InputMode = b;
-				_FreeTaskInfo.Min = ((b != 5) ? (int)this.nudFree_Min.Value : num);
-				_FreeTaskInfo.Max = ((b != 5) ? (int)this.nudFree_Max.Value : num);
-				_FreeTaskInfo.Prompt = ((b != 5) ? this.txtFree_InputPrompt.Text : this.txtFree_InputPro.Text);
-				_FreeTaskInfo.Store = ((b != 5) ? this.chkFree_Store.Checked : false);
-				_FreeTaskInfo.DataCheckEditing = ((b != 5) ? this.txtFree_DataCheckEditing.Text : text3);
-				text2 = ((b != 5) ? this.txtFree_DataCheckEditing.Text : text2);
-				text3 = ((b != 5) ? "" : text3);
+				TaskDBS._FreeTaskInfo field = default(TaskDBS._FreeTaskInfo);
+				byte mode = (byte)this.cbxFree_InputMode.SelectedIndex;
+				char mark = '\u0018';
+				string display = this.cbxFreeDate.Text + this.cbxSeperator.Text + this.cbxFreeTime.Text;
+				string format = this.cbxFreeDate.Text + mark.ToString() + this.cbxSeperator.Text + mark.ToString() + this.cbxFreeTime.Text;
+				int length = int.Parse(this.txtFree_MLength.Text);
+				display = display.Replace("(Space)", " ");
+				display = display.Replace("(None)", "");
+				field.Name = this.txtFree_FieldName.Text.Trim();
+				field.InputMode = mode;
+				field.Min = ((mode != 5) ? (int)this.nudFree_Min.Value : length);
+				field.Max = ((mode != 5) ? (int)this.nudFree_Max.Value : length);
+				field.Prompt = ((mode != 5) ? this.txtFree_InputPrompt.Text : this.txtFree_InputPro.Text);
+				field.Store = ((mode != 5) ? this.chkFree_Store.Checked : false);
+				field.DataCheckEditing = ((mode != 5) ? this.txtFree_DataCheckEditing.Text : format);
+				display = ((mode != 5) ? this.txtFree_DataCheckEditing.Text : display);
+				format = ((mode != 5) ? "" : format);
 				// Removing and then inserting at the same index replaces the field while keeping
 				// its position and the looping index.
 				this.m_FreeTask.Info.RemoveAt(index);
-				this.m_FreeTask.Info.Insert(index, _FreeTaskInfo);
+				this.m_FreeTask.Info.Insert(index, field);
 				this.ToUpdateFreeTaskInfo(ref this.m_FreeTask);
 				listViewItem.SubItems[1].Text = this.txtFree_FieldName.Text.Trim();
 				listViewItem.SubItems[2].Text = this.cbxFree_InputMode.Text;
@@ -814,13 +766,13 @@ namespace WinTaskGen_Advenced_v5
 				listViewItem.SubItems[4].Text = this.m_FreeTask.Info[index].Max.ToString();
 				listViewItem.SubItems[5].Text = this.m_FreeTask.Info[index].Prompt;
 				listViewItem.SubItems[6].Text = this.m_FreeTask.Info[index].Store.ToString();
-				listViewItem.SubItems[7].Text = text2;
+				listViewItem.SubItems[7].Text = display;
 				listViewItem.SubItems[8].Text = this.cbxFree_InputMode.SelectedIndex.ToString();
-				listViewItem.SubItems[9].Text = text3;
+				listViewItem.SubItems[9].Text = format;
 			}
 			else
 			{
-				MessageBox.Show(text, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 
@@ -854,8 +806,7 @@ namespace WinTaskGen_Advenced_v5
 						this.m_FreeTaskIndex = this.lvwFreeTask.Items.Count - 1;
 					}
 					this.lvwFreeTask.Items[this.m_FreeTaskIndex].Selected = true;
-					int num = this.lvwFreeTask.Items.Count - 1;
-					for (int i = 0; i <= num; i++)
+					for (int i = 0; i < this.lvwFreeTask.Items.Count; i++)
 					{
 						this.lvwFreeTask.Items[i].SubItems[0].Text = (i + 1).ToString();
 					}
