@@ -235,18 +235,18 @@ namespace WinTaskGen_Advenced_v5
                     break;
                 }
             }
-            for (int PrrIdex = 0; PrrIdex < task.Procedure.Count; PrrIdex++)
+            for (int ProcIndex = 0; ProcIndex < task.Procedure.Count; ProcIndex++)
             {
                 // UDF counts forms from 1; 0 names no form. The bound checks must stay before the
                 // Form[UDF - 1] lookup, because && stops there and keeps the index within the form
                 // list.
-                if (task.Procedure[PrrIdex].Type == TaskDBS._ProcedureType.Function &&
-                    task.Procedure[PrrIdex].UDF > 0 && task.Procedure[PrrIdex].UDF <= task.Form.Count &&
-                    task.Form[task.Procedure[PrrIdex].UDF - 1].Looping > 0)
+                if (task.Procedure[ProcIndex].Type == TaskDBS._ProcedureType.Function &&
+                    task.Procedure[ProcIndex].UDF > 0 && task.Procedure[ProcIndex].UDF <= task.Form.Count &&
+                    task.Form[task.Procedure[ProcIndex].UDF - 1].Looping > 0)
                 {
-                    string[] InputNameArray = new string[task.Form[task.Procedure[PrrIdex].UDF - 1].Fields.Count];
-                    string PrcName = task.Procedure[PrrIdex].Name;
-                    Byte UDFNo = task.Procedure[PrrIdex].UDF;
+                    string[] InputNameArray = new string[task.Form[task.Procedure[ProcIndex].UDF - 1].Fields.Count];
+                    string PrcName = task.Procedure[ProcIndex].Name;
+                    Byte UDFNo = task.Procedure[ProcIndex].UDF;
                     string MacroName = "";
                     // Only the first looping procedure creates the KEY_n variable. Clearing
                     // LoopStop makes every later looping procedure reuse the same name, kept in
@@ -259,7 +259,7 @@ namespace WinTaskGen_Advenced_v5
                         LoopStop = "";
                     }
                     string LineV = "";
-                    for (int vIndx = 0; vIndx < task.Form[task.Procedure[PrrIdex].UDF - 1].Fields.Count; vIndx++)
+                    for (int vIndx = 0; vIndx < task.Form[task.Procedure[ProcIndex].UDF - 1].Fields.Count; vIndx++)
                     {
                         // Each field gets its own V_n variable, searched from V_1 upward. The new
                         // variable is added before the next field is searched, so two fields never
@@ -278,7 +278,7 @@ namespace WinTaskGen_Advenced_v5
                             }
                             if (IsCorrect)
                             {
-                                TaskDBS._Variable var = new TaskDBS._Variable(LineV, TaskDBS._VariableType.Character, task.Form[task.Procedure[PrrIdex].UDF - 1].Fields[vIndx].Max, 0, "");
+                                TaskDBS._Variable var = new TaskDBS._Variable(LineV, TaskDBS._VariableType.Character, task.Form[task.Procedure[ProcIndex].UDF - 1].Fields[vIndx].Max, 0, "");
                                 task.Variable.Add(var);
                                 InputNameArray[vIndx] = LineV;
                                 break;
@@ -311,16 +311,16 @@ namespace WinTaskGen_Advenced_v5
                     newProc.Initialize();
                     newProc.Name = PrcName;
                     newProc.Type = TaskDBS._ProcedureType.Procedure2;
-                    newProc.Prompting = task.Procedure[PrrIdex].Prompting;
+                    newProc.Prompting = task.Procedure[ProcIndex].Prompting;
                     newProc.UDF = UDFNo;
-                    task.Procedure[PrrIdex] = newProc;
+                    task.Procedure[ProcIndex] = newProc;
                     string[] Cmd = new string[3] { "LST", "MAC", "LOP" };
                     for (int comIndex = 0; comIndex < 3; comIndex++)
                     {
                         TaskDBS._ProceTaskInfo taskInfo = new TaskDBS._ProceTaskInfo();
                         taskInfo.Command = Cmd[comIndex];
                         taskInfo.Parameter = comIndex == 1 ? MacroName : "";
-                        task.Procedure[PrrIdex].Info.Add(taskInfo);
+                        task.Procedure[ProcIndex].Info.Add(taskInfo);
                     }
                     // Macro layout: set the escape target first. Then, for each field: clear the
                     // screen, show its prompt at 1 (an empty prompt shows as ""), blank 17, and
@@ -328,12 +328,12 @@ namespace WinTaskGen_Advenced_v5
                     TaskDBS._Macro macro = new TaskDBS._Macro();
                     macro.Initialize(MacroName);
                     macro.Add("MOV", "ESCAPE", "ESCP");
-                    for (int i = 0; i < task.Form[task.Procedure[PrrIdex].UDF - 1].Fields.Count; i++)
+                    for (int i = 0; i < task.Form[task.Procedure[ProcIndex].UDF - 1].Fields.Count; i++)
                     {
                         macro.Add("CLS", "", "");
                         macro.Add("MSG",
-                            task.Form[task.Procedure[PrrIdex].UDF - 1].Fields[i].Prompt.Trim() == "" ? "\"\"" :
-                            "\"" + task.Form[task.Procedure[PrrIdex].UDF - 1].Fields[i].Prompt.Trim() + "\"", "1");
+                            task.Form[task.Procedure[ProcIndex].UDF - 1].Fields[i].Prompt.Trim() == "" ? "\"\"" :
+                            "\"" + task.Form[task.Procedure[ProcIndex].UDF - 1].Fields[i].Prompt.Trim() + "\"", "1");
                         macro.Add("MSG", "\"\"", "17");
                         macro.Add("INP", InputNameArray[i], "");
                     }
@@ -749,9 +749,9 @@ namespace WinTaskGen_Advenced_v5
             DirList = System.IO.Directory.GetFiles(m_lang);
             Array.Sort(DirList, StringComparer.OrdinalIgnoreCase);
             cbxLanguage.Items.Clear();
-            foreach (string list in DirList)
+            foreach (string path in DirList)
             {
-                System.IO.FileInfo FI = new System.IO.FileInfo(list);
+                System.IO.FileInfo FI = new System.IO.FileInfo(path);
                 string Filename = FI.Name.Trim();
 
                 // Keeps files ending in .lng in any letter case, except DEFAULT.lng, and lists
@@ -764,7 +764,7 @@ namespace WinTaskGen_Advenced_v5
                 }
                 FI = null;
             }
-            // The list is never left empty: "Default" is shown when no language file is found.
+            // The path is never left empty: "Default" is shown when no language file is found.
             if (cbxLanguage.Items.Count <= 0)
             {
                 cbxLanguage.Items.Add("Default");
@@ -773,16 +773,16 @@ namespace WinTaskGen_Advenced_v5
         }
         private int GetLangIndex()
         {
-            string RS = "";
+            string line = "";
             int Index = -1;
 
             System.IO.StreamReader SR = new System.IO.StreamReader(m_lang + "\\LANG.SET", System.Text.Encoding.UTF8);
-            RS = SR.ReadLine();
+            line = SR.ReadLine();
             // The first line of LANG.SET holds the saved combo index. A missing, empty,
             // non-numeric or negative value falls back to 0.
-            if (RS != null && IsNumeric(RS))
+            if (line != null && IsNumeric(line))
             {
-                Index = Int32.Parse(RS);
+                Index = Int32.Parse(line);
             }
             SR.Close();
             SR = null;

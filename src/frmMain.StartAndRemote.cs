@@ -206,19 +206,19 @@ namespace WinTaskGen_Advenced_v5
             panMsg.BringToFront();
         }
 
-        private void ReflashCommInfo()
+        private void RefreshCommInfo()
         {
             List<string> ComList = new List<string>();
-            string tmp = cbxComport.Text;
+            string port = cbxComport.Text;
             m_TaskGen.GetSerialPortNames(ref ComList);
             cbxComport.Items.Clear();
             cbxComport.Text = "";
             for (int i = 0; i < ComList.Count; i++) cbxComport.Items.Add(ComList[i]);
             if (cbxComport.Items.Count > 0)
             {
-                if (tmp != "")
+                if (port != "")
                 {
-                    cbxComport.Text = tmp;
+                    cbxComport.Text = port;
                 }
                 else
                 {
@@ -232,7 +232,6 @@ namespace WinTaskGen_Advenced_v5
             if (Buffer == null || Buffer.Length == 0) return null;
             System.Drawing.Image image = null;
             System.Drawing.Bitmap resultBitmap = null;
-            byte[] tmpBuffer = (byte[])Buffer.Clone();
             try
             {
                 // Reads the caller's buffer. The Bitmap copy gives back an image that does not
@@ -292,7 +291,7 @@ namespace WinTaskGen_Advenced_v5
             // first language.
             if (langSet >= cbxLanguage.Items.Count) langSet = 0;
             cbxLanguage.SelectedIndex = langSet;
-            ReflashCommInfo();
+            RefreshCommInfo();
             QueryComm();
             QueryFreeTask();
             QueryProcTask();
@@ -402,18 +401,18 @@ namespace WinTaskGen_Advenced_v5
             // The stored string holds nine combo indices joined by "_", in the same order
             // ComportPara_SelectedIndexChanged builds them, for example "0_5_0_1_0_60_0_14_11".
             // Fewer than nine parts, or a part that is not a number, throws here.
-            string[] tmp = comm.Split(new string[] { "_" },StringSplitOptions.None);
+            string[] values = comm.Split(new string[] { "_" },StringSplitOptions.None);
             // The saved port index is used only if that port still exists in the freshly
             // enumerated list. All the other combos take their saved index with no range check.
-            if (cbxComport.Items.Count - 1 >= int.Parse(tmp[0])) cbxComport.SelectedIndex = int.Parse(tmp[0]);
-            cbxBaudrate.SelectedIndex = int.Parse(tmp[1]);
-            cbxParity.SelectedIndex = int.Parse(tmp[2]);
-            cbxDataBits.SelectedIndex = int.Parse(tmp[3]);
-            cbxStopBits.SelectedIndex = int.Parse(tmp[4]);
-            cbxField_Delimiter_1.SelectedIndex = int.Parse(tmp[5]);
-            cbxField_Delimiter_2.SelectedIndex = int.Parse(tmp[6]);
-            cbxRecord_Delimiter_1.SelectedIndex = int.Parse(tmp[7]);
-            cbxRecord_Delimiter_2.SelectedIndex = int.Parse(tmp[8]);
+            if (cbxComport.Items.Count - 1 >= int.Parse(values[0])) cbxComport.SelectedIndex = int.Parse(values[0]);
+            cbxBaudrate.SelectedIndex = int.Parse(values[1]);
+            cbxParity.SelectedIndex = int.Parse(values[2]);
+            cbxDataBits.SelectedIndex = int.Parse(values[3]);
+            cbxStopBits.SelectedIndex = int.Parse(values[4]);
+            cbxField_Delimiter_1.SelectedIndex = int.Parse(values[5]);
+            cbxField_Delimiter_2.SelectedIndex = int.Parse(values[6]);
+            cbxRecord_Delimiter_1.SelectedIndex = int.Parse(values[7]);
+            cbxRecord_Delimiter_2.SelectedIndex = int.Parse(values[8]);
         }
 
         /// <summary>
@@ -442,9 +441,9 @@ namespace WinTaskGen_Advenced_v5
             // models, and entries 5 to 8 for all others. "10 mins" and "30 mins" appear in both
             // ranges on purpose.
             string[] lAPO = { "1 mins", "3 mins", "5 mins", "10 mins","30 mins", "10 mins", "15 mins", "20 mins", "30 mins" };
-            string lbuf = "";
-            string tmp = "";
-            int AI1 = 5; int AI2 = 8;
+            string battery = "";
+            string model = "";
+            int firstTimeout = 5; int lastTimeout = 8;
             // Setting IsChangeValue blocks Device_SelectedIndexChanged, so filling the combos here
             // sends nothing back to the device. It is cleared again at the end.
             IsChangeValue = true;
@@ -467,10 +466,10 @@ namespace WinTaskGen_Advenced_v5
             tvwDevice.Nodes[1].Nodes.Add("", "Size of Free Ram : " + m_device.SizeofFreeRam.ToString() + "K");
             // The device reports these flags as ASCII digits, so 48 is the character '0'. Any
             // other value is shown as a low battery.
-            lbuf = (m_device.MainBattery == 48) ? "Normal" : "Low";
-            tvwDevice.Nodes[1].Nodes.Add("", "Main Battery : " + lbuf);
-            lbuf = (m_device.BackBattery == 48) ? "Normal" : "Low";
-            tvwDevice.Nodes[1].Nodes.Add("", "Back Battery\t : " + lbuf);
+            battery = (m_device.MainBattery == 48) ? "Normal" : "Low";
+            tvwDevice.Nodes[1].Nodes.Add("", "Main Battery : " + battery);
+            battery = (m_device.BackBattery == 48) ? "Normal" : "Low";
+            tvwDevice.Nodes[1].Nodes.Add("", "Back Battery\t : " + battery);
             tvwDevice.Nodes[1].ExpandAll();
             // The buzzer volume is an ASCII digit, so '0' gives index 0. A value below 48, or one
             // past the last item, makes SelectedIndex throw.
@@ -483,16 +482,16 @@ namespace WinTaskGen_Advenced_v5
             // characters, such as "Z-107", keeps the default range of entries 5 to 8.
             if (m_device.DeviceName.Length > 5)
             {
-                tmp = m_device.DeviceName.Substring(0, 5).ToString();
-                if (tmp == "Z-107" || tmp == "Z-117" || tmp == "Z-116")
+                model = m_device.DeviceName.Substring(0, 5);
+                if (model == "Z-107" || model == "Z-117" || model == "Z-116")
                 {
-                    AI1 = 0; AI2 = 4;
+                    firstTimeout = 0; lastTimeout = 4;
                 }
             }
             cbxAutoPowerOff.Items.Add("Disable");
             // Item 0 is always "Disable", so the combo index matches the device's ASCII digit
             // value minus 48. For example, '2' selects the second timeout in the chosen range.
-            for (int i = AI1; i <= AI2; i++) cbxAutoPowerOff.Items.Add(lAPO[i]);
+            for (int i = firstTimeout; i <= lastTimeout; i++) cbxAutoPowerOff.Items.Add(lAPO[i]);
             // A device value past the end of the list falls back to "Disable". A value below '0'
             // still gives a negative index here.
             if (m_device.AutoPowerOff - 48 < cbxAutoPowerOff.Items.Count)
