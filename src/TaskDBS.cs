@@ -632,32 +632,32 @@ namespace WinTaskGen_Advenced_v5
             return "No information in the specified free task file !!";
         }
 
-        public void FreeTaskToProcedureTask(string barcode, string Preamble, string Postamble, _FreeTask FreeTask, ref _ProcTask m_ProcTask, int Jump, int scrNum)
+        public void FreeTaskToProcedureTask(string barcode, string Preamble, string Postamble, _FreeTask FreeTask, ref _ProcTask ProcTask, int Jump, int scrNum)
         {
             string formName = FreeTask.Name.Trim();
             if (formName.Length > 8)
             {
                 formName = formName.Substring(0, 8);
             }
-            m_ProcTask.Initialize();
-            this.AnalysisBarcode(barcode, ref m_ProcTask.Barcode);
-            m_ProcTask.Barcode.Preamble = Preamble;
-            m_ProcTask.Barcode.Postamble = Postamble;
+            ProcTask.Initialize();
+            this.AnalysisBarcode(barcode, ref ProcTask.Barcode);
+            ProcTask.Barcode.Preamble = Preamble;
+            ProcTask.Barcode.Postamble = Postamble;
             _Variable keyCode = new _Variable("KEYCODE", _VariableType.Character, 1, 0, "");
-            m_ProcTask.Variable.Add(keyCode);
+            ProcTask.Variable.Add(keyCode);
             for (int i = 0; i < FreeTask.Info.Count; i++)
             {
                 // Variables are numbered from V1 in field order. The macro below uses the same
                 // names, so both must follow the same numbering.
                 _Variable variable = new _Variable("V" + (i + 1).ToString(), _VariableType.Character, FreeTask.Info[i].Max, 0, "");
-                m_ProcTask.Variable.Add(variable);
+                ProcTask.Variable.Add(variable);
             }
             _Form form = new _Form();
             form.Initialize();
             form.Name = formName;
             form.Type = _FormType.Data;
             form.MaxRecords = 0;
-            m_ProcTask.Form.Add(form);
+            ProcTask.Form.Add(form);
             for (int j = 0; j < FreeTask.Info.Count; j++)
             {
                 _Field field = new _Field();
@@ -674,7 +674,7 @@ namespace WinTaskGen_Advenced_v5
                 field.Prompt = FreeTask.Info[j].Prompt;
                 field.Store = FreeTask.Info[j].Store;
                 field.DataCheckEditing = FreeTask.Info[j].DataCheckEditing;
-                m_ProcTask.Form[0].Fields.Add(field);
+                ProcTask.Form[0].Fields.Add(field);
             }
             _ProceInfo procedure = new _ProceInfo();
             procedure.Initialize();
@@ -682,7 +682,7 @@ namespace WinTaskGen_Advenced_v5
             procedure.Type = _ProcedureType.Procedure2;
             procedure.Prompting = "";
             procedure.UDF = 1;
-            m_ProcTask.Procedure.Add(procedure);
+            ProcTask.Procedure.Add(procedure);
             string[] commands = new string[] { "LST", "MAC", "LOP" };
             for (int k = 0; k < 3; k++)
             {
@@ -690,7 +690,7 @@ namespace WinTaskGen_Advenced_v5
                 step.Command = commands[k];
                 // The MAC step's parameter must equal the name passed to macro.Initialize below.
                 step.Parameter = (k == 1) ? "MACFREE" : "";
-                m_ProcTask.Procedure[0].Info.Add(step);
+                ProcTask.Procedure[0].Info.Add(step);
             }
             _Macro macro = new _Macro();
             macro.Initialize("MACFREE");
@@ -740,7 +740,7 @@ namespace WinTaskGen_Advenced_v5
                 macro.Add("JMP", "NE", (macro.Info.Count - 4).ToString());
             }
             macro.Add("END", "", "");
-            m_ProcTask.Macro.Add(macro);
+            ProcTask.Macro.Add(macro);
         }
 
         public void FreeTaskToTsfFile(string tsfFile, _FreeTask FreeTask)
