@@ -761,8 +761,8 @@ namespace WinTaskGen_Advenced_v5
 
             ComboBox[] cbxDelimiter = new ComboBox[4];
 
-            string delimiterType = "";    // record 使用的分隔符號 ( cbxDelimiter[2/3] )
-            string fieldType = "";    // field  使用的分隔符號 ( cbxDelimiter[0/1] )
+            string recordSeparator = "";    // record 使用的分隔符號 ( cbxDelimiter[2/3] )
+            string fieldSeparator = "";    // field  使用的分隔符號 ( cbxDelimiter[0/1] )
 
             ReleaseFocus();
 
@@ -783,17 +783,17 @@ namespace WinTaskGen_Advenced_v5
                 if (SelectedIndex == 0)
                 {
                     if (Index >= 2)
-                        delimiterType += "";        //--  Delimiter --//
+                        recordSeparator += "";        //--  Delimiter --//
                     else
-                        fieldType += "";            //--  Delimiter --//
+                        fieldSeparator += "";            //--  Delimiter --//
                 }
                 else if (Index >= 2)
                 {
-                    delimiterType += Convert.ToChar(cbxDelimiter[Index].SelectedIndex - 1);  //--  Delimiter[Other] --//
+                    recordSeparator += Convert.ToChar(cbxDelimiter[Index].SelectedIndex - 1);  //--  Delimiter[Other] --//
                 }
                 else
                 {
-                    fieldType += Convert.ToChar(cbxDelimiter[Index].SelectedIndex - 1);      //--  Delimiter[Other] --//
+                    fieldSeparator += Convert.ToChar(cbxDelimiter[Index].SelectedIndex - 1);      //--  Delimiter[Other] --//
                 }
             }
 
@@ -831,30 +831,30 @@ namespace WinTaskGen_Advenced_v5
                             if (Row == 0)
                             {
                                 if (chkFileHeader.Checked)
-                                    sw.Write(lvwUpload.Items[Row].SubItems[1].Text + delimiterType);
+                                    sw.Write(lvwUpload.Items[Row].SubItems[1].Text + recordSeparator);
                             }
                             else
                             {
-                                string tempStr = "";
-                                int tempRow = 0;
+                                string record = "";
+                                int failedColumn = 0;
 
                                 try
                                 {
                                     for (int Col = 1; Col < lvwUpload.Columns.Count; Col++)
                                     {
-                                        tempRow = Col;
+                                        failedColumn = Col;
 
-                                        tempStr += lvwUpload.Items[Row].SubItems[Col].Text +
-                                            ((Col != lvwUpload.Columns.Count - 1) ? fieldType : "");
+                                        record += lvwUpload.Items[Row].SubItems[Col].Text +
+                                            ((Col != lvwUpload.Columns.Count - 1) ? fieldSeparator : "");
                                     }
 
                                     // Each record is written whole, so a field that fails to read
                                     // leaves no partial record in the file.
-                                    sw.Write(tempStr + delimiterType);
+                                    sw.Write(record + recordSeparator);
                                 }
                                 catch
                                 {
-                                    MessageBox.Show("Data field is out of range : " + (Row + 1).ToString() + "." + (tempRow + 1).ToString());
+                                    MessageBox.Show("Data field is out of range : " + (Row + 1).ToString() + "." + (failedColumn + 1).ToString());
                                     // This return skips closing the writer and disposing the
                                     // dialog.
                                     return;

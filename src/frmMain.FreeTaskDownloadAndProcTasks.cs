@@ -261,7 +261,7 @@ namespace WinTaskGen_Advenced_v5
             s_DevInfo = new TaskGenNet.Controller._DeviceInfo();
             TaskDBS._ProcTask s_TSSTask;
             s_TSSTask = new TaskDBS._ProcTask();
-            List<string> m_Syntax = new List<string>();
+            List<string> s_Syntax = new List<string>();
             TaskDBS s_TaskDBS = new TaskDBS();
             string s_Preamble = "";
             string s_Postamble = "";
@@ -277,11 +277,11 @@ namespace WinTaskGen_Advenced_v5
             }
 
             s_TSSTask.Initialize();
-            // AnalysisFreeTask fills m_Syntax with error texts. The download goes on only when the
+            // AnalysisFreeTask fills s_Syntax with error texts. The download goes on only when the
             // list is empty.
-            s_TaskDBS.AnalysisFreeTask(m_FreeTask, ref m_Syntax);
+            s_TaskDBS.AnalysisFreeTask(m_FreeTask, ref s_Syntax);
             
-            if(m_Syntax.Count <= 0)
+            if(s_Syntax.Count <= 0)
             {
                 string s_Message;
                 // The task name comes from the selected row of lvwFree, so a row there must be
@@ -390,9 +390,9 @@ namespace WinTaskGen_Advenced_v5
             string s_ErrorString = "";
             // All syntax messages are joined without separators, so each message has to carry its
             // own line breaks.
-            for (int i = 0; i < m_Syntax.Count; i++)
+            for (int i = 0; i < s_Syntax.Count; i++)
             {
-                s_ErrorString += m_Syntax[i];
+                s_ErrorString += s_Syntax[i];
             }
             MessageBox.Show("The syntax error is found !!\r\n\r\n" + s_ErrorString, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
@@ -403,12 +403,12 @@ namespace WinTaskGen_Advenced_v5
         /// </summary>
         private void DownloadFreeTaskNoLooping()
         {
-            List<string> m_Syntax = new List<string>();
+            List<string> s_Syntax = new List<string>();
             TaskDBS s_TaskDBS = new TaskDBS();
 
-            s_TaskDBS.AnalysisFreeTask(m_FreeTask, ref m_Syntax);
+            s_TaskDBS.AnalysisFreeTask(m_FreeTask, ref s_Syntax);
 
-            if (m_Syntax.Count <= 0)
+            if (s_Syntax.Count <= 0)
             {
                 string s_Message;
                 s_Message = "Are you sure to download this free task [ " + lvwFree.SelectedItems[0].SubItems[1].Text + " ] ?";
@@ -437,9 +437,9 @@ namespace WinTaskGen_Advenced_v5
             
             // 顯示錯誤訊息
             string s_ErrorString = "";
-            for (int i = 0; i < m_Syntax.Count; i++)
+            for (int i = 0; i < s_Syntax.Count; i++)
             {
-                s_ErrorString += m_Syntax[i];
+                s_ErrorString += s_Syntax[i];
             }
             MessageBox.Show("The syntax error is found !!\r\n\r\n" + s_ErrorString, "System Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
@@ -537,19 +537,19 @@ namespace WinTaskGen_Advenced_v5
         private void QueryProcTask()
         {
             TaskDBS s_TaskDBS = new TaskDBS();
-            List<TaskDBS._ProcTask> m_Task = new List<TaskDBS._ProcTask>();
+            List<TaskDBS._ProcTask> s_Tasks = new List<TaskDBS._ProcTask>();
 
-            s_TaskDBS.QueryProcTask(m_DevFile, ref m_Task);
+            s_TaskDBS.QueryProcTask(m_DevFile, ref s_Tasks);
             lvwProc.Items.Clear();
-            for (int i = 0; i < m_Task.Count; i++)
+            for (int i = 0; i < s_Tasks.Count; i++)
             {
                 ListViewItem li = lvwProc.Items.Add((lvwProc.Items.Count + 1).ToString());
-                li.SubItems.Add(m_Task[i].Name);
-                li.SubItems.Add(m_Task[i].AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
-                li.SubItems.Add(m_Task[i].SerNo.ToString());
+                li.SubItems.Add(s_Tasks[i].Name);
+                li.SubItems.Add(s_Tasks[i].AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
+                li.SubItems.Add(s_Tasks[i].SerNo.ToString());
             }
-            panProcedure.Enabled = (m_Task.Count > 0) ? true : false;
-            btnProc_Export.Enabled = (m_Task.Count > 0) ? true : false;
+            panProcedure.Enabled = (s_Tasks.Count > 0) ? true : false;
+            btnProc_Export.Enabled = (s_Tasks.Count > 0) ? true : false;
 
             // m_Proc is -1 when the list is empty, otherwise 0 with the first row selected.
             if (lvwProc.Items.Count > 0)
@@ -788,8 +788,8 @@ namespace WinTaskGen_Advenced_v5
 
             for (int idx = 0; idx < selfile.Count; idx++)
             {
-                TaskDBS._ProcTask m_Task;
-                m_Task = new TaskDBS._ProcTask();
+                TaskDBS._ProcTask s_Task;
+                s_Task = new TaskDBS._ProcTask();
 
                 bool insert = false;
 
@@ -803,19 +803,19 @@ namespace WinTaskGen_Advenced_v5
                     s_Name = s_Name.Substring(0, s_NewTask);
                 }
 
-                s_TaskDBS.ProcTaskFromFile(selfile[idx], ref m_Task);
+                s_TaskDBS.ProcTaskFromFile(selfile[idx], ref s_Task);
                 // HasProcTaskExist returns -1 when the name is new. Otherwise it returns the
                 // existing SerNo, which the overwrite then uses.
-                m_Task.SerNo = s_TaskDBS.HasProcTaskExist(m_DevFile, s_Name);
-                if (m_Task.SerNo != -1)
+                s_Task.SerNo = s_TaskDBS.HasProcTaskExist(m_DevFile, s_Name);
+                if (s_Task.SerNo != -1)
                 {
                     if (MessageBox.Show("The specified procedure task name [" + s_Name + "] already exists, overwrite it ?", "System Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        s_TaskDBS.UpdateProceTask(m_DevFile, m_Task);
+                        s_TaskDBS.UpdateProceTask(m_DevFile, s_Task);
 
                         for (int i = 0; i < lvwProc.Items.Count; i++)
                         {
-                            if (lvwProc.Items[i].SubItems[1].Text == m_Task.Name)
+                            if (lvwProc.Items[i].SubItems[1].Text == s_Task.Name)
                             {
                                 lvwProc.Items[i].EnsureVisible();
                                 lvwProc.Items[i].Selected = true;
@@ -828,9 +828,9 @@ namespace WinTaskGen_Advenced_v5
                 {
                     // New tasks get their SerNo from AppendProcTask first, and the full content is
                     // written with it afterward. A failed insert writes and lists nothing.
-                    m_Task.SerNo = s_TaskDBS.AppendProcTask(m_DevFile, m_Task.Name, m_Task.AccessTime);
-                    insert = m_Task.SerNo > 0;
-                    if (insert) s_TaskDBS.UpdateProceTask(m_DevFile, m_Task);
+                    s_Task.SerNo = s_TaskDBS.AppendProcTask(m_DevFile, s_Task.Name, s_Task.AccessTime);
+                    insert = s_Task.SerNo > 0;
+                    if (insert) s_TaskDBS.UpdateProceTask(m_DevFile, s_Task);
                 }
                 s_FileName = null;
                 // Only new tasks add a row. Overwritten tasks keep their row, and that row is just
@@ -838,9 +838,9 @@ namespace WinTaskGen_Advenced_v5
                 if (insert)
                 {
                     ListViewItem li = lvwProc.Items.Add((lvwProc.Items.Count + 1).ToString());
-                    li.SubItems.Add(m_Task.Name);
-                    li.SubItems.Add(m_Task.AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
-                    li.SubItems.Add(m_Task.SerNo.ToString());
+                    li.SubItems.Add(s_Task.Name);
+                    li.SubItems.Add(s_Task.AccessTime.ToString("yyyy/MM/dd HH:mm:ss"));
+                    li.SubItems.Add(s_Task.SerNo.ToString());
                     lvwProc.Refresh();
                     li.EnsureVisible();
                     li.Selected = true;
@@ -868,12 +868,12 @@ namespace WinTaskGen_Advenced_v5
             
             string s_Name = txtProc_ProjName.Text.Trim();
             DateTime s_Time = System.DateTime.Now;
-            int s_FirstListIdx = 0;
-            List<int> s_Temp = new List<int>();
+            int s_RowNumber = 0;
+            List<int> s_Selected = new List<int>();
             
             for (int idx = 0; idx < lvwProc.SelectedItems.Count; idx++)
             {
-                s_Temp.Add(lvwProc.SelectedItems[idx].Index);
+                s_Selected.Add(lvwProc.SelectedItems[idx].Index);
             }
 
             // AppendProcTask returns a positive SerNo on success, -1 for a duplicate name, and any
@@ -881,8 +881,8 @@ namespace WinTaskGen_Advenced_v5
             s_NewTask = s_TaskDBS.AppendProcTask(m_DevFile, txtProc_ProjName.Text.Trim(), s_Time);
             if(s_NewTask > 0)
             {
-                s_FirstListIdx = lvwProc.Items.Count + 1;
-                ListViewItem li = lvwProc.Items.Add(s_FirstListIdx.ToString());
+                s_RowNumber = lvwProc.Items.Count + 1;
+                ListViewItem li = lvwProc.Items.Add(s_RowNumber.ToString());
                 li.SubItems.Add(s_Name);
                 li.SubItems.Add(s_Time.ToString("yyyy/MM/dd HH:mm:ss"));
                 li.SubItems.Add(s_NewTask.ToString());
@@ -902,9 +902,9 @@ namespace WinTaskGen_Advenced_v5
                 li.Selected = true;
                 // The rows that were selected before are deselected after the new row is selected,
                 // so only the new task stays selected.
-                for(int idx = 0; idx < s_Temp.Count; idx++)
+                for(int idx = 0; idx < s_Selected.Count; idx++)
                 {
-                    lvwProc.Items[s_Temp[idx]].Selected = false;
+                    lvwProc.Items[s_Selected[idx]].Selected = false;
                 }
             }
             else if (s_NewTask == -1)
@@ -931,15 +931,15 @@ namespace WinTaskGen_Advenced_v5
             ReleaseFocus();
             if (s_Open.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
-                List<string> m_File = new List<string>();
+                List<string> s_Files = new List<string>();
                 // The first selected file is moved to the end of the list. For example, [a, b, c]
                 // becomes [b, c, a].
                 for (int i = 1; i < s_Open.FileNames.Length; i++)
                 {
-                    m_File.Add(s_Open.FileNames[i]);
+                    s_Files.Add(s_Open.FileNames[i]);
                 }
-                m_File.Add(s_Open.FileNames[0]);
-                AddTSKToDatabase(m_File);
+                s_Files.Add(s_Open.FileNames[0]);
+                AddTSKToDatabase(s_Files);
             }
             s_Open = null;
         }

@@ -236,7 +236,7 @@ namespace WinTaskGen_Advenced_v5
         private string ProcedureCheck(int idx, bool Append)
         {
             // CFT-8200K 2015/09/16  [PATCH_v2.20] System Variable Update
-            string[] aryRegenter ={"*","TIME","TIMES","DATE","DATES", "*BARTYPE", "DEVICEID", "RECORDL", "RECORDP",
+            string[] aryReserved ={"*","TIME","TIMES","DATE","DATES", "*BARTYPE", "DEVICEID", "RECORDL", "RECORDP",
             "ESCAPE", "RESTART", "QUITMAC", "DNCARE", "PWROFF", "ESCP", "PWDISABLE", "PWSTART", "PWNORM", "PWKM" };
 
             // Check the variable name of the program
@@ -246,11 +246,11 @@ namespace WinTaskGen_Advenced_v5
             // If the process of the program is empty
             if (szName == "") { return ("Procedure name can't be blank !!"); }
             // To determine that the program name field is related to the use of the reserved word
-            for (int i = 0; i < aryRegenter.Length; i++)
+            for (int i = 0; i < aryReserved.Length; i++)
             {
                 // Names are matched in upper case against the reserved words, but the clash checks
                 // below compare case-sensitively.
-                if (szName.ToUpper() == aryRegenter[i])
+                if (szName.ToUpper() == aryReserved[i])
                 {
                     return ("System variable name can not be named !!");
                 }
