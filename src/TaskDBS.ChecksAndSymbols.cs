@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace WinTaskGen_Advenced_v5
