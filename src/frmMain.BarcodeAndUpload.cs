@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 using TaskGenNet;
 using System.Threading;
 using WinTaskGen_Advenced_v5.Properties;
-using System.Text;
 
 namespace WinTaskGen_Advenced_v5
 {
@@ -647,15 +645,15 @@ namespace WinTaskGen_Advenced_v5
         private void cbxFormName_SelectedIndexChanged(object sender, EventArgs e)
         {
             // m_Record and m_Field hold every form while the combo omits the first form when there
-            // is more than one, so Weighted (0 or 1) shifts the combo index back onto the lists.
-            txtUpload_Records.Text = m_Record[cbxFormName.SelectedIndex + Weighted].ToString();
-            txtUpload_Fields.Text = m_Field[cbxFormName.SelectedIndex + Weighted].ToString();
+            // is more than one, so FormIndexOffset (0 or 1) shifts the combo index back onto the lists.
+            txtUpload_Records.Text = m_Record[cbxFormName.SelectedIndex + FormIndexOffset].ToString();
+            txtUpload_Fields.Text = m_Field[cbxFormName.SelectedIndex + FormIndexOffset].ToString();
 
             btnUploadData_Save.Enabled = false;
             btnClearList.Enabled = false;
 
-            btnUploadData.Enabled = (m_Record[cbxFormName.SelectedIndex + Weighted] > 0);
-            btnDeleteData.Enabled = (m_Record[cbxFormName.SelectedIndex + Weighted] > 0);
+            btnUploadData.Enabled = (m_Record[cbxFormName.SelectedIndex + FormIndexOffset] > 0);
+            btnDeleteData.Enabled = (m_Record[cbxFormName.SelectedIndex + FormIndexOffset] > 0);
 
             // Columns are rebuilt only when the form has fields, so a form with zero fields keeps
             // the previous form's columns.
@@ -687,13 +685,13 @@ namespace WinTaskGen_Advenced_v5
             tsbMain.Value = 0;
             // The progress maximum is the form's record count, which the received rows are
             // expected to fill.
-            tsbMain.Maximum = m_Record[index + Weighted];
+            tsbMain.Maximum = m_Record[index + FormIndexOffset];
 
             AddUploadHandler();
 
             // Only -1 is treated as a failure here; on success CommWaitting(true) is left to the
             // completion handler.
-            if (m_TaskGen.GetPDX(index + Weighted, m_Field[index + Weighted]) == -1)
+            if (m_TaskGen.GetPDX(index + FormIndexOffset, m_Field[index + FormIndexOffset]) == -1)
             {
                 CommWaitting(true);
 
@@ -711,7 +709,7 @@ namespace WinTaskGen_Advenced_v5
             {
                 CommWaitting(false);
 
-                if (m_TaskGen.ClearDataBuffer(cbxFormName.SelectedIndex + Weighted) == 0)
+                if (m_TaskGen.ClearDataBuffer(cbxFormName.SelectedIndex + FormIndexOffset) == 0)
                 {
                     btnDeleteData.Enabled = false;
                     btnUploadData.Enabled = false;
@@ -720,8 +718,8 @@ namespace WinTaskGen_Advenced_v5
 
                     // Removing and reinserting at the same index sets the stored count to 0 while
                     // keeping the other forms' positions.
-                    m_Record.RemoveAt(cbxFormName.SelectedIndex + Weighted);
-                    m_Record.Insert(cbxFormName.SelectedIndex + Weighted, 0);
+                    m_Record.RemoveAt(cbxFormName.SelectedIndex + FormIndexOffset);
+                    m_Record.Insert(cbxFormName.SelectedIndex + FormIndexOffset, 0);
                 }
                 else
                 {
@@ -977,9 +975,9 @@ namespace WinTaskGen_Advenced_v5
                         default:
 
                             // With more than one form, the first form is dropped from the combo
-                            // while its counts stay in the lists, and Weighted records that
+                            // while its counts stay in the lists, and FormIndexOffset records that
                             // offset.
-                            Weighted = (m_device.Forms.Count > 1) ? 1 : 0;
+                            FormIndexOffset = (m_device.Forms.Count > 1) ? 1 : 0;
 
                             //--  移除 Scale1 資訊  --//
                             for (int Index = 0; Index < m_device.Forms.Count; Index++)

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 
 using System.IO;
 
-using TaskGenNet;
 using static TaskGenNet.Controller;
 
 using WinTaskGen_Advenced_v5;

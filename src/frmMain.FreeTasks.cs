@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using TaskGenNet;
 using System.Data;
 using System.Collections.Generic;

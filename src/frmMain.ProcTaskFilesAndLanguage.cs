@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Text;
 using System.IO;
 using System.Diagnostics;
 using TaskGenNet;

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
 using WinTaskGen_Advenced_v5.Properties;
-using Setting = WinTaskGen_Advenced_v5.Properties.Settings;
 namespace WinTaskGen_Advenced_v5
 {
     public partial class frmMain : Form

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using TaskGenNet;
 using System.IO.Ports;
 using System.Diagnostics;
 using System.Threading;

@@ -7,7 +7,6 @@ namespace WinTaskGen_Advenced_v5
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using System.Threading;
     using System.IO.Ports;
     using TaskGenNet;
     using static Language;
@@ -117,7 +116,7 @@ namespace WinTaskGen_Advenced_v5
         /// <summary>
         /// Starts at 0.
         /// </summary>
-        private int Weighted = 0;
+        private int FormIndexOffset = 0;
         /// <summary>
         /// Starts at 0.
         /// </summary>
